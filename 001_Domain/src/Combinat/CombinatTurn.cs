@@ -1,0 +1,13 @@
+using System;
+
+namespace Domain.Combinat
+{
+	[Serializable]
+	public class CombinatTurn : BaseTurn
+	{
+		public CombinatTurn()
+		{
+		}
+	}
+
+}

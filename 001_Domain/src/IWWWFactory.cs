@@ -1,0 +1,9 @@
+namespace Domain
+{
+	public interface IWWWFactory : IService
+	{
+		// actions
+		IWWW GetWWW();
+
+	}
+}

@@ -1,0 +1,9 @@
+namespace Domain {
+
+	/// <summary>
+	/// Adds no members; lookup, count and replace rules all come from StubList.
+	/// </summary>
+	public class MapList : StubList<MapStub, Map> {
+	}
+
+}

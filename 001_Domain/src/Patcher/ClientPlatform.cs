@@ -1,0 +1,13 @@
+namespace Domain.Patcher
+{
+	public enum ClientPlatform
+	{
+		/// <summary>
+		/// Values are explicit, so members can be reordered without renumbering them.
+		/// </summary>
+		Win64 = 0,
+		Win32 = 1,
+		OSX = 2,
+		Linux = 3
+	}
+}

@@ -1,0 +1,9 @@
+using Domain.Rpg;
+
+namespace Domain.Pelnevik
+{
+	public class PelnevikFriend : RpgFriend
+	{
+	
+}
+}

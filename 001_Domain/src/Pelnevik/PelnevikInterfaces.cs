@@ -1,0 +1,14 @@
+using Meeple.Jaltelio;
+
+namespace Domain.Pelnevik
+{
+    /// <summary>
+    /// Declares no members.
+    /// </summary>
+    public class PelnevikInterfaces
+    {
+    }
+
+   
+
+}

@@ -1,0 +1,12 @@
+using Common.SpecialCollections;
+
+namespace Domain.Rpg
+{
+	/// <summary>
+	/// A caster game item that also records a monster type id.
+	/// </summary>
+	public interface IMonsterCategory : ICasterIndexedGameItem
+	{
+		int MonsterTypeId { get; set; }
+	}
+}

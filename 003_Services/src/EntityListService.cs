@@ -1,0 +1,7 @@
+using Domain;
+
+namespace Services {
+    public class EntityListService : IService {
+        public EntityListService() {}
+    }
+}

@@ -1,0 +1,6 @@
+namespace Services
+{
+    public partial class PasswordService : Domain.IPasswordService, Domain.IService
+    {
+    }
+}

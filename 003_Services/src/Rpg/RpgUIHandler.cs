@@ -1,0 +1,26 @@
+using Domain;
+using Domain.Ai;
+using Domain.Entity;
+using Domain.Rpg;
+using Common;
+using Domain.UI;
+using Utility;
+
+namespace Services.Rpg
+{
+	/// <summary>
+	/// Drag and drop is turned off for this game: both handlers return false and never change the
+	/// game state.
+	/// </summary>
+	public class RpgUIHandler : BaseGameUIHandler
+	{
+		public  override bool HandleStartDrag(IBoardPiece piece, MyPointF piecePos, Domain.GameState gs, BaseGame game, float screenWidth, float screenHeight)
+		{
+			return false;
+		}
+		public  override bool HandleDragDrop(IBoardPiece bp, Domain.GameState gs, BaseGame gameIn, float screenWidth, float screenHeight)
+		{
+			return false;
+		}
+	}
+}

@@ -1,0 +1,20 @@
+using Domain;
+using Domain.Rpg;
+
+namespace Services.Rpg.WorldSim
+{
+    public class HealWorldSimActionHandler : IWorldSimActionHandler, ISetupDictionary
+    {
+        public object GetKey()
+        {
+            return 4;
+        }
+
+        public bool HandleAction(WorldSimGameState gs, WorldSimAction act)
+        {
+            if (!WorldSimService.OkWorldSimGameState(gs) || act == null) return false;
+
+            return true;
+        }
+    }
+}

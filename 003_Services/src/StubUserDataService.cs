@@ -1,0 +1,10 @@
+using Common;
+using Domain;
+using Services;
+
+namespace Services
+{
+    public class StubUserDataService : UserDataService<DataUser, DataUserFull>
+    {
+    }
+}

@@ -1,0 +1,9 @@
+using Domain;
+using Common;
+
+namespace Services
+{
+	public class UserService : BaseUserService<User>
+	{
+	}
+}

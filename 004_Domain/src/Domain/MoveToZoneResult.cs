@@ -1,0 +1,11 @@
+using Domain.Rpg;
+
+namespace Domain
+{
+    /// <summary>
+    /// Result subtype whose ExtraData is a nested message, like StubWorldObjectResult.
+    /// </summary>
+    public class MoveToZoneResult : TypedResult<MoveToZoneData>
+    {
+    }
+}

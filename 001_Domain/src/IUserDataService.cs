@@ -1,6 +1,4 @@
 using System;
-using DatabaseInterfaces;
-using DatabaseInterfaces.Repository;
 using Domain.Pelnevik;
 
 namespace Domain

@@ -1,6 +1,5 @@
 using System;
 using System.Net.Security;
-using Common.SpecialCollections;
 
 namespace Domain
 {

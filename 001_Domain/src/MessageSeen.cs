@@ -21,7 +21,7 @@ namespace Domain
     }
 
     [Serializable]
-    public class MessageType : IIndexedGameItem
+    public class MessageType : IIndexedGameItem, INameId
     {
         public int Id { get; set; }
         public bool PostToSocialNetwork { get; set; }

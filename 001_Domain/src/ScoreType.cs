@@ -7,7 +7,7 @@ namespace Domain
     /// plus an offset, for example TotalSkinWinsStart + 5 = 4005.
     /// </summary>
     [Serializable]
-    public class ScoreType : IIndexedGameItem
+    public class ScoreType : IIndexedGameItem, INameId
     {
         public const int None = 0;
         public const int TotalWins = 1;

@@ -1,5 +1,3 @@
-using Common.Messaging;
-using Common.SpecialCollections;
 using System;
 using System.Collections.Generic;
 using System.Net.Sockets;

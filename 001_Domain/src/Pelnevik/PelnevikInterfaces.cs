@@ -1,4 +1,3 @@
-using Meeple.Jaltelio;
 
 namespace Domain.Pelnevik
 {

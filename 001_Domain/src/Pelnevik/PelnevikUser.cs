@@ -1,5 +1,4 @@
 using Domain.Rpg;
-using Meeple.Jaltelio;
 
 namespace Domain.Pelnevik
 {

@@ -1,5 +1,4 @@
 using System;
-using Meeple.Jaltelio;
 
 namespace Domain.Rpg
 {

@@ -1,4 +1,3 @@
-using Common.SpecialCollections;
 using Domain.Pelnevik;
 
 namespace Domain.Rpg

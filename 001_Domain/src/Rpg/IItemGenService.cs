@@ -1,5 +1,3 @@
-using Common.SpecialCollections;
-using DatabaseInterfaces;
 using System.Collections.Generic;
 
 namespace Domain.Rpg

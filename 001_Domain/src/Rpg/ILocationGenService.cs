@@ -1,5 +1,3 @@
-using Common.SpecialCollections;
-using DatabaseInterfaces;
 
 namespace Domain.Rpg
 {

@@ -1,5 +1,3 @@
-using Common.Messaging;
-using Common.SpecialCollections;
 using System.Collections.Generic;
 
 namespace Domain.Rpg

@@ -1,4 +1,3 @@
-using Common.SpecialCollections;
 using System.Collections.Generic;
 
 namespace Domain.Rpg

@@ -1,6 +1,4 @@
 using System.Collections.Generic;
-using Common.Messaging;
-using Common.SpecialCollections;
 
 
 namespace Domain.Rpg

@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using Domain;
-using Common.SpecialCollections;
 
 namespace Domain.Rpg
 {

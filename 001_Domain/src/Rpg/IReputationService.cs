@@ -1,4 +1,3 @@
-using Common.SpecialCollections;
 
 namespace Domain.Rpg
 {

@@ -1,4 +1,3 @@
-using Common.SpecialCollections;
 using System;
 namespace Domain.Rpg
 {

@@ -1,7 +1,4 @@
 using System.Collections.Generic;
-using DatabaseInterfaces;
-using DatabaseInterfaces.Repository;
-using Common.SpecialCollections;
 
 namespace Domain.Rpg
 {

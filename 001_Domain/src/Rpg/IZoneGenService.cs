@@ -1,6 +1,4 @@
 using System.Collections.Generic;
-using Common.SpecialCollections;
-using Domain.Cutscene;
 using Domain.Pelnevik;
 
 namespace Domain.Rpg

@@ -1,6 +1,5 @@
 using System;
 using Domain.Rpg;
-using Meeple.Jaltelio;
 
 namespace Domain.Rpg
 {

@@ -1,7 +1,5 @@
 using System;
 using System.Collections.Generic;
-using DataHelpers;
-using Meeple.Jaltelio;
 
 namespace Domain.Rpg
 {

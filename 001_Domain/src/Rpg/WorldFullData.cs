@@ -1,6 +1,5 @@
 using System;
 using Domain.Pelnevik;
-using Meeple.Jaltelio;
 
 namespace Domain.Rpg
 {

@@ -1,0 +1,9 @@
+using System;
+
+namespace Domain
+{
+    [Serializable]
+    public class BoardCellTypes
+    {
+    }
+}

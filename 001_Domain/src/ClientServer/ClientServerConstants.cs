@@ -1,0 +1,6 @@
+namespace Domain.ClientServer
+{
+    public class ClientServerConstants
+    {
+    }
+}

@@ -1,0 +1,8 @@
+namespace Domain.Genrpg {
+
+    /// <summary>
+    /// Declares no members.
+    /// </summary>
+    public class GenrpgScreenList {
+    }
+}

@@ -1,0 +1,8 @@
+namespace Domain.Guilds {
+
+    /// <summary>
+    /// Declares no members.
+    /// </summary>
+    public class GuildAction {
+    }
+}

@@ -1,0 +1,6 @@
+namespace Domain.Patcher
+{
+    public class PatcherUtils
+    {
+    }
+}

@@ -1,0 +1,11 @@
+using System;
+
+namespace Domain.Rpg
+{
+    [Serializable]
+    public class CreatureZoneAffinity
+    {
+        public int ZoneTypeId { get; set; }
+        public float Affinity { get; set; }
+    }
+}

@@ -1,0 +1,9 @@
+using System;
+
+namespace Domain.Rpg
+{
+    [Serializable]
+    public class RpgCurencyType : CurrencyType
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace Domain.Rpg
+{
+    public class RpgDataUserFull : DataUserFull
+    {
+    }
+}

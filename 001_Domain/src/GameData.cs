@@ -15,6 +15,14 @@ namespace Domain
 
         public DateTime LastBackupTime { get; set; }
 
+        public DateTime DateModified { get; set; }
+
+        /// <summary>
+        /// Set when the data sits on storage that must not be written: saving then writes no
+        /// individual list rows.
+        /// </summary>
+        public bool ReadOnlyHardware { get; set; }
+
         public const int IdBlockSize = 10000;
 
         public int Version { get; set; }

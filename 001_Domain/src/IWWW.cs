@@ -9,7 +9,14 @@ namespace Domain
 		None,
 		Query,
 		Realtime,
-		Website
+		Website,
+		// Names the protobuf model (004_Domain) uses for these values.
+		ModERate = None,
+		React = Query,
+		Alert = Realtime,
+		Blog = Website,
+		// A server that answers both queries and realtime connections.
+		BOTH = 4,
 	}
 
 	public interface IWWW

@@ -9,7 +9,7 @@ namespace Domain
     public class LocalTrace
     {
         static GameState _gameState;
-        public enum ErrorLevel { Information, Warning, Error, Critical };
+        public enum ErrorLevel { Information, Warning, Error, Critical, Debug = Information, Important = Warning, Low = Information };
 
         /// <summary>
         /// Messages from this overload are always traced at the Error level.
@@ -24,6 +24,14 @@ namespace Domain
             // Passing null lands in the params array slot, so TraceData sees args as null and not
             // as an empty array.
             ShowError(txt, null);
+        }
+
+        /// <summary>
+        /// Traces txt at the Error level.
+        /// </summary>
+        public static void LogError(string txt)
+        {
+            TraceData(ErrorLevel.Error, txt);
         }
 
         public static void SetGameState(GameState gs)

@@ -8,6 +8,11 @@ namespace Domain
 		NoRequirement,
 		NoPiece,
 		MyPiece,
-		EnemyPiece
+		EnemyPiece,
+		// Names the protobuf model (004_Domain) uses for these values.
+		None = NoRequirement,
+		Triangle = NoPiece,
+		Square = MyPiece,
+		Circle = EnemyPiece,
 	}
 }

@@ -91,6 +91,18 @@ namespace Domain
         public string Key { get; set; }
         public string Val { get; set; }
         public string Comparison { get; set; }
+
+        /// <summary>
+        /// Other names for Key, Val and Comparison. Value stores its argument as text the way the
+        /// constructor does (null as "0"), in the invariant culture so dates read back.
+        /// </summary>
+        public string ColumnName { get { return Key; } set { Key = value; } }
+        public object Value
+        {
+            get { return Val; }
+            set { Val = value == null ? "0" : Convert.ToString(value, System.Globalization.CultureInfo.InvariantCulture); }
+        }
+        public string Operator { get { return Comparison; } set { Comparison = value; } }
         /// <summary>
         /// A null Val reads as "0", the same value the other constructor stores for a null val.
         /// </summary>

@@ -13,6 +13,19 @@ namespace Domain
 		NoSql,
 		Queue,
 		Cache,
-		Table
+		Table,
+		Meta,
+		Queriable,
+		Map,
+		Data,
+		World,
+		// Names the protobuf model (004_Domain) uses for these values.
+		Undefined = None,
+		Captain = File,
+		Contact = Sql,
+		Lead = NoSql,
+		User = Queue,
+		DataStorage = Cache,
+		StringData = Table,
 	}
 }

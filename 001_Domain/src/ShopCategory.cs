@@ -9,6 +9,15 @@ namespace Domain
 		None,
 		Armor,
 		Weapons,
-		Potions
+		Potions,
+		// Names the protobuf model (004_Domain) uses for these values.
+		IAP = None,
+		A = Armor,
+		B = Weapons,
+		AD = Potions,
+		Unknown = None,
+		Item = Armor,
+		Resource = Weapons,
+		Ability = Potions,
 	}
 }

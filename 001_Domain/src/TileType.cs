@@ -48,7 +48,16 @@ namespace Domain
 
             Objects = 6, // Trees Stones
 
-            Max = 7
+            Max = 7,
+            // Names the protobuf model (004_Domain) uses for these values.
+            gNoSo = None,
+            gBacg = Ground,
+            gObj = Objects,
+            gObjT = Max,
+            Terrain = None,
+            Decoration = Ground,
+            jldkjfh = Objects,
+            Gao = Max,
         }
     }
 }

@@ -99,7 +99,37 @@ namespace Domain
         AllowSplit, // Allow pieces of this type to split to size 1.
         AllowCombine, // Allow  pieces of this type to combine to max size
         AllowAttack,
-        AddHealth // Item has x percent extra health
+        AddHealth, // Item has x percent extra health
+        // Names the protobuf model (004_Domain) uses for these values.
+        actAddUI = SetData,
+        actRemoveUI = SetPlayer,
+        actObject = PlaceTile,
+        actEvent = MoveCamera,
+        actWait = TransitionToMap,
+        actSpawn = ExitToHome,
+        actMessage = ExitToFight,
+        actFurniture = ShowArrow,
+        actMove = AllowSplit,
+        actChat = AllowCombine,
+        actTut = AllowAttack,
+        actFade = AddHealth,
+        // Names 003_Services uses. none matches every action when looking actions up.
+        Command = 12,
+        Button = 13,
+        BlockMove = 14,
+        PathPoint = 15,
+        none = 16,
+        DELAY = 17,
+        MUSIC = 18,
+        SHOW_SCREEN = 19,
+        SETUP_GAME = 20,
+        ADD_PIECE = 21,
+        REMOVE_GAME = 22,
+        PlayerMove = 23,
+        PlayerMoveLocations = 24,
+        COMMAND = Command,
+        BUTTON = Button,
+        SHOW_ARROW = ShowArrow,
     }
 
     [Serializable]

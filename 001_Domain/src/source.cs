@@ -11,6 +11,12 @@ namespace Domain
     Character,
     User,
     Account,
+    Score,
+    // Names the protobuf model (004_Domain) uses for these values.
+    CollectibleItem = None,
+    Currency = Character,
+    Accomplishment = User,
+    Assets = Account,
   }
 
   public enum ClientPlatformNamesEnum
@@ -24,6 +30,10 @@ namespace Domain
     Linux,
     IOS,
     Android,
+    // Names the protobuf model (004_Domain) uses for these values.
+    Browser = Win,
+    iOS = OSX,
+    WindowsPhone = Linux,
   }
 
   public enum BoardGridType
@@ -33,6 +43,15 @@ namespace Domain
     FourConnected,//ie checkers
     Hexagonal,
     EightConnected,//ie chess
+    // Names the protobuf model (004_Domain) uses for these values.
+    Sharp = None,
+    Curved = Special,
+    Stairstep = FourConnected,
+    Offset = Hexagonal,
+    OneWayCorridor = EightConnected,
+    // Names 003_Services uses: four orthogonal neighbours, and all eight.
+    Rectangle = FourConnected,
+    RectangleSpecial = EightConnected,
   }
 
   public enum EnvNamesEnum
@@ -43,6 +62,8 @@ namespace Domain
     Dev,
     Test,
     Live,
+    // Names the protobuf model (004_Domain) uses for these values.
+    Default = Dev,
   }
 
   public enum ExecuteType
@@ -52,7 +73,11 @@ namespace Domain
     /// </summary>
     TableData=1,
     Scalar,
-    NonQuery
+    NonQuery,
+    // Names the protobuf model (004_Domain) uses for these values.
+    LogExecute = TableData,
+    ExecuteDo = Scalar,
+    ExecuteNoDo = NonQuery,
   }
 
   public enum GamePrefixNamesEnum
@@ -64,6 +89,10 @@ namespace Domain
     Combinat,
     Genrpg,
     Pelnevik,
+    // Names the protobuf model (004_Domain) uses for these values.
+    Undefined = Combinat,
+    Owner = Genrpg,
+    Guest = Pelnevik,
   }
   public enum GameMoveResult
   {
@@ -74,13 +103,25 @@ namespace Domain
     Moved,
     Attacked,
     Killed,
+    // Names the protobuf model (004_Domain) uses for these values.
+    Explore = Failed,
+    Collided = Moved,
+    Battle = Attacked,
+    Skip = Killed,
+    // Names 003_Services uses for a move that was not made.
+    Nothing = Failed,
+    ERROR = Failed,
   }
 
   public enum GameMovement
   {
     None,
     Ground,
-    Flying
+    Flying,
+    // Names the protobuf model (004_Domain) uses for these values.
+    Explore = None,
+    Battle = Ground,
+    Skip = Flying,
   }
 
   /// <summary>
@@ -96,6 +137,15 @@ namespace Domain
     Received,
     Declined,
     Accepted,
+    // Names the protobuf model (004_Domain) uses for these values.
+    Joined = Sent,
+    AutoRefused = Received,
+    Pending = None,
+    Redused = Sent,
+    All = Received,
+    Deleted = Declined,
+    // Name 003_Services uses for the sender's own copy of a request.
+    Open = Sent,
   }
 
   [Serializable]
@@ -111,6 +161,30 @@ namespace Domain
     /// 5, and one added after Tutorial gets 101.
     /// </summary>
     Tutorial=100,
+    // Names the protobuf model (004_Domain) uses for these values.
+    Invite = None,
+    Pending = AI,
+    Declined = LocalPvp,
+    AutoRefused = Async,
+    Expired = Realtime,
+    Failed = Tutorial,
+    CounterOffer = None,
+    Match = AI,
+    Rematch = LocalPvp,
+    AcceptLoan = Async,
+    AcceptInGame = Realtime,
+    ReconnectConnecting = Tutorial,
+    // Names 003_Services uses: other spellings, the local two-player game, the computer
+    // opponent, and challenges between players (played like Async games).
+    RealTime = Realtime,
+    HotSeat = LocalPvp,
+    Hotseat = LocalPvp,
+    Computer = AI,
+    Challenge = Async,
+    Matchmaking = Async,
+    // Single-player story games, and finished games.
+    Story = 101,
+    Finished = 102,
   }
 
   [Serializable]
@@ -124,6 +198,11 @@ namespace Domain
     /// </summary>
     Combinat,
     Antinova,
+    // Names the protobuf model (004_Domain) uses for these values.
+    Undefined = None,
+    Horse = Chess,
+    Car = Combinat,
+    Pig = Antinova,
   }
   #endregion
 
@@ -765,7 +844,7 @@ namespace Domain
   public interface IRepositoryFactory
   {
     IRepository<T> Find<T>();
-    IRepository<T> SpecificFind<T>(RepositoryCategory type, RepositoryData rd);
+    IRepository<T> SpecificFind<T>(RepositoryCategory type, RepositoryData rd = null);
     Exception CreateException { get; set; }
   }
 
@@ -814,6 +893,9 @@ namespace Domain
     IList<QueryParams> OverrideSearchParameters(IList<QueryParams> args);
     IList<T> QueryOnOneField(string fieldName, string fieldValue, bool addFinalParenthesis = false);
     bool AddAmount(long id, string fieldName, double amount);
+    bool DeleteByQuery(IList<QueryParams> args);
+    bool UpdateByQuery(QueryParams arg);
+    bool HasProperty(string key);
   }
 
   #endregion

@@ -718,11 +718,11 @@ namespace Services
         {
             if (Params.Bad(gs, comm)) return Params.Failure(gs, comm);
             string reqType = comm.GetVar("gamerequesttype");
-            if (reqType != GameRequestType.Async.ToString() && reqType != GameRequestType.RealTime.ToString()) return new Result("Game type must be async or realtime", false);
+            if (reqType != nameof(GameRequestType.Async) && reqType != nameof(GameRequestType.RealTime)) return new Result("Game type must be async or realtime", false);
 
             GameRequest req = new GameRequest() { };
-            if (reqType == GameRequestType.Async.ToString()) req.RequestType = GameRequestType.Async;
-            if (reqType == GameRequestType.RealTime.ToString()) req.RequestType = GameRequestType.RealTime;
+            if (reqType == nameof(GameRequestType.Async)) req.RequestType = GameRequestType.Async;
+            if (reqType == nameof(GameRequestType.RealTime)) req.RequestType = GameRequestType.RealTime;
             req.Id = HashUtils.NewGuid();
             string addToGame = gs.settings.Find("NetworkName");
 

@@ -1,3 +1,4 @@
+using Common;
 using Domain;
 using Services.Entity;
 

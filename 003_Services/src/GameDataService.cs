@@ -80,8 +80,8 @@ namespace Services
 				return;
 
 			ReflectionService refServ = new ReflectionService();
-			IQueryRepository<IndexedGameItem> indRep = repoFact.SpecificFind<IndexedGameItem>(RepositoryCategory.Queriable);
-			IQueryRepository<IndexedGameItemBackup> indRepBack = repoFact.SpecificFind<IndexedGameItemBackup>(RepositoryCategory.Queriable);
+			IQueryRepository<IndexedGameItem> indRep = repoFact.SpecificFind<IndexedGameItem>(RepositoryCategory.Queriable) as IQueryRepository<IndexedGameItem>;
+			IQueryRepository<IndexedGameItemBackup> indRepBack = repoFact.SpecificFind<IndexedGameItemBackup>(RepositoryCategory.Queriable) as IQueryRepository<IndexedGameItemBackup>;
 			Type dataType = dataCopy.GetType();
 			PropertyInfo[] props = dataType.GetProperties();
 			List<IIndexedGameItem> saveItems = dataCopy.ItemsToSave;

@@ -1,7 +1,6 @@
 using System;
 
 using Domain;
-using HelperUtils;
 using System.Media;
 
 

@@ -1,5 +1,4 @@
 using Domain;
-using HelperUtils;
 
 namespace Services
 {

@@ -120,11 +120,11 @@ namespace Services
 			GameRequest existingReq = null;
 			if (gs.ch.Requests != null)
 			{
-				foreach (GameRequest req in gs.ch.Requests)
+				foreach (GameRequest r in gs.ch.Requests)
 				{
-					if (req.Id == gameId)
+					if (r.Id == gameId)
 					{
-						existingReq = req;
+						existingReq = r;
 						break;
 					}
 				}

@@ -26,6 +26,16 @@ namespace Services
 			return rep.Load(dbId.ToString()) as DataUser;			
 		}
 		
+		public virtual bool SaveDatabaseUser(GameState gs, DataUser user)
+		{
+			if (gs == null || gs.repoFact == null || !(user is U))
+			{
+				return false;
+			}
+
+			return gs.repoFact.Find<U>().Save((U)user, user.Id.ToString());
+		}
+
 		public virtual DataUserFull LoadFullUser(GameState gs, long dbId)
 		{
 			if (gs == null || gs.repoFact == null)

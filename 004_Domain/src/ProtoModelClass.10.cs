@@ -10,7 +10,7 @@ public sealed partial class ProtoModelClass : TypeModel
     if (a.GetType() != typeof(ScoreType))
       TypeModel.ThrowUnexpectedSubtype(typeof (ScoreType), a.GetType());
     int id = a.Id;
-    ProtoWriter.WriteFieldHeader(1, WireType.Varint,b);
+    ProtoWriter.WriteFieldHeader(1, WireType.Variant,b);
     ProtoWriter.WriteInt32(id,b);
     string name = a.Name;
     if (name != null)
@@ -37,7 +37,7 @@ public sealed partial class ProtoModelClass : TypeModel
       ProtoWriter.WriteString(iconUrl, b);
     }
     bool isCumulative = a.IsCumulative;
-    ProtoWriter.WriteFieldHeader(6, WireType.Varint, b);
+    ProtoWriter.WriteFieldHeader(6, WireType.Variant, b);
     ProtoWriter.WriteBoolean(isCumulative, b);
     string artUrl = a.ArtUrl;
     if (artUrl != null)
@@ -46,7 +46,7 @@ public sealed partial class ProtoModelClass : TypeModel
       ProtoWriter.WriteString(artUrl, b);
     }
     int version = a.Version;
-    ProtoWriter.WriteFieldHeader(8, WireType.Varint, b);
+    ProtoWriter.WriteFieldHeader(8, WireType.Variant, b);
     ProtoWriter.WriteInt32(version,b);
   }
 

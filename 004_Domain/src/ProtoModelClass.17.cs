@@ -6,7 +6,7 @@ using ProtoBuf.Meta;
 /// TutorialStepActionTypes. The field numbers and enum wire numbers here are the stored format.
 /// Changing any of them makes already shipped data read into the wrong members.
 /// </summary>
-public sealed class ProtoModelClass : ProtoBuf.Meta.TypeModel
+public sealed partial class ProtoModelClass : ProtoBuf.Meta.TypeModel
 {
 	/// <summary>
 	/// Reads Tutorial fields 1 to 11 until the reader returns field header 0. Field numbers, not

@@ -127,7 +127,7 @@ public sealed partial class ProtoModelClass : ProtoBuf.Meta.TypeModel {
         // varint is sign-extended to ten bytes, so for example an Id of -1 costs ten bytes plus
         // the header.
         int value = obj.Id;
-        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, dest);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
         ProtoBuf.ProtoWriter.WriteInt32(value, dest);
         string value0 = obj.Name;
         // A null string writes no field at all. On reading, the property then keeps whatever the
@@ -151,7 +151,7 @@ public sealed partial class ProtoModelClass : ProtoBuf.Meta.TypeModel {
             ProtoBuf.ProtoWriter.WriteString(value2, dest);
         }
         int value3 = obj.SpeciesTypeId;
-        ProtoBuf.ProtoWriter.WriteFieldHeader(5, ProtoBuf.WireType.Varint, dest);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(5, ProtoBuf.WireType.Variant, dest);
         ProtoBuf.ProtoWriter.WriteInt32(value3, dest);
         string value4 = obj.ArtUrl;
         if((value4 == null)) {
@@ -160,7 +160,7 @@ public sealed partial class ProtoModelClass : ProtoBuf.Meta.TypeModel {
             ProtoBuf.ProtoWriter.WriteString(value4, dest);
         }
         int value5 = obj.Version;
-        ProtoBuf.ProtoWriter.WriteFieldHeader(7, ProtoBuf.WireType.Varint, dest);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(7, ProtoBuf.WireType.Variant, dest);
         ProtoBuf.ProtoWriter.WriteInt32(value5, dest);
     }
     /// <summary>
@@ -231,7 +231,7 @@ public sealed partial class ProtoModelClass : ProtoBuf.Meta.TypeModel {
             ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(Domain.Pelnevik.EventGroupType), obj.GetType());
         }
         int value = obj.Id;
-        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, dest);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
         ProtoBuf.ProtoWriter.WriteInt32(value, dest);
         string value0 = obj.Name;
         if((value0 == null)) {
@@ -252,7 +252,7 @@ public sealed partial class ProtoModelClass : ProtoBuf.Meta.TypeModel {
             ProtoBuf.ProtoWriter.WriteString(value2, dest);
         }
         int value3 = obj.SpeciesTypeId;
-        ProtoBuf.ProtoWriter.WriteFieldHeader(5, ProtoBuf.WireType.Varint, dest);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(5, ProtoBuf.WireType.Variant, dest);
         ProtoBuf.ProtoWriter.WriteInt32(value3, dest);
         string value4 = obj.ArtUrl;
         if((value4 == null)) {
@@ -261,7 +261,7 @@ public sealed partial class ProtoModelClass : ProtoBuf.Meta.TypeModel {
             ProtoBuf.ProtoWriter.WriteString(value4, dest);
         }
         int value5 = obj.Version;
-        ProtoBuf.ProtoWriter.WriteFieldHeader(7, ProtoBuf.WireType.Varint, dest);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(7, ProtoBuf.WireType.Variant, dest);
         ProtoBuf.ProtoWriter.WriteInt32(value5, dest);
     }
     /// <summary>
@@ -336,7 +336,7 @@ public sealed partial class ProtoModelClass : ProtoBuf.Meta.TypeModel {
             ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(Domain.Pelnevik.EventScoreSuitScaling), obj.GetType());
         }
         int value = obj.EventGroupTypeId;
-        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, dest);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
         ProtoBuf.ProtoWriter.WriteInt32(value, dest);
         float value0 = obj.Scale;
         // Floats use the Fixed32 wire type, so each one always takes four bytes plus a one-byte
@@ -456,7 +456,7 @@ public sealed partial class ProtoModelClass : ProtoBuf.Meta.TypeModel {
         // A field number this high needs a two-byte header. The key is 501 << 3 | 0 = 4008, which
         // is at least 128 and below 16384, so it takes two varint bytes instead of one for fields
         // 1 to 15.
-        ProtoBuf.ProtoWriter.WriteFieldHeader(501, ProtoBuf.WireType.Varint, dest);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(501, ProtoBuf.WireType.Variant, dest);
         ProtoBuf.ProtoWriter.WriteInt32(value, dest);
     }
     /// <summary>
@@ -487,16 +487,16 @@ public sealed partial class ProtoModelClass : ProtoBuf.Meta.TypeModel {
         // Id, AnimalId and GuildId are always written as Int64 varints. Non-negative values up to
         // 127 take one byte, and every negative value takes ten.
         long value = obj.Id;
-        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, dest);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
         ProtoBuf.ProtoWriter.WriteInt64(value, dest);
         long value0 = obj.AnimalId;
-        ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Varint, dest);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, dest);
         ProtoBuf.ProtoWriter.WriteInt64(value0, dest);
         long value1 = obj.GuildId;
-        ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Varint, dest);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Variant, dest);
         ProtoBuf.ProtoWriter.WriteInt64(value1, dest);
         int value2 = obj.Tier;
-        ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.Varint, dest);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.Variant, dest);
         ProtoBuf.ProtoWriter.WriteInt32(value2, dest);
         string value3 = obj.Name;
         if((value3 == null)) {
@@ -585,12 +585,12 @@ public sealed partial class ProtoModelClass : ProtoBuf.Meta.TypeModel {
             ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(Domain.Pelnevik.AnimalMeshType), obj.GetType());
         }
         int value = obj.Id;
-        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, dest);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
         ProtoBuf.ProtoWriter.WriteInt32(value, dest);
         // Field numbers are assigned per type. Here SpeciesTypeId is field 2, while in
         // AnimalLayerType it is field 5, so the layout cannot be copied from one type to another.
         int value0 = obj.SpeciesTypeId;
-        ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Varint, dest);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, dest);
         ProtoBuf.ProtoWriter.WriteInt32(value0, dest);
         string value1 = obj.Name;
         if((value1 == null)) {
@@ -617,7 +617,7 @@ public sealed partial class ProtoModelClass : ProtoBuf.Meta.TypeModel {
             ProtoBuf.ProtoWriter.WriteString(value4, dest);
         }
         int value5 = obj.Version;
-        ProtoBuf.ProtoWriter.WriteFieldHeader(7, ProtoBuf.WireType.Varint, dest);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(7, ProtoBuf.WireType.Variant, dest);
         ProtoBuf.ProtoWriter.WriteInt32(value5, dest);
     }
 }

@@ -172,13 +172,13 @@ public sealed partial class ProtoModelClass : TypeModel
         // Numeric and bool fields are written even when they are zero or false. When the data is
         // merged into an existing object, a zero therefore overwrites the old value instead of
         // leaving it.
-        ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
         ProtoWriter.WriteInt64(token48, writer);
         long token4c = obj.EventId;
-        ProtoWriter.WriteFieldHeader(2, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
         ProtoWriter.WriteInt64(token4c, writer);
         long token50 = obj.AnimalId;
-        ProtoWriter.WriteFieldHeader(3, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(3, WireType.Variant, writer);
         ProtoWriter.WriteInt64(token50, writer);
         string _string54 = obj.Name;
         // A null string writes nothing, not even a header. On read, the property then keeps its
@@ -189,7 +189,7 @@ public sealed partial class ProtoModelClass : TypeModel
             ProtoWriter.WriteString(_string54, writer);
         }
         long token5d = obj.OwnerId;
-        ProtoWriter.WriteFieldHeader(5, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(5, WireType.Variant, writer);
         ProtoWriter.WriteInt64(token5d, writer);
         string _string61 = obj.OwnerName;
         if (_string61 != null)
@@ -198,7 +198,7 @@ public sealed partial class ProtoModelClass : TypeModel
             ProtoWriter.WriteString(_string61, writer);
         }
         long token66 = obj.BettorId;
-        ProtoWriter.WriteFieldHeader(7, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(7, WireType.Variant, writer);
         ProtoWriter.WriteInt64(token66, writer);
         string _string6a = obj.BettorName;
         if (_string6a != null)
@@ -209,13 +209,13 @@ public sealed partial class ProtoModelClass : TypeModel
         long token6f = obj.Amount;
         // Amount and Payout are written as plain int64 varints. A negative value always costs 10
         // bytes, while small positive values cost 1 to 2.
-        ProtoWriter.WriteFieldHeader(9, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(9, WireType.Variant, writer);
         ProtoWriter.WriteInt64(token6f, writer);
         bool bool73 = obj.Paid;
-        ProtoWriter.WriteFieldHeader(10, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(10, WireType.Variant, writer);
         ProtoWriter.WriteBoolean(bool73, writer);
         long token78 = obj.Payout;
-        ProtoWriter.WriteFieldHeader(11, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(11, WireType.Variant, writer);
         ProtoWriter.WriteInt64(token78, writer);
     }
     /// <summary>
@@ -325,10 +325,10 @@ public sealed partial class ProtoModelClass : TypeModel
     {
         if (obj.GetType() != typeof(Domain.Pelnevik.EventEntry)) TypeModel.ThrowUnexpectedSubtype(typeof(Domain.Pelnevik.EventEntry), obj.GetType());
         long tokena4 = obj.Id;
-        ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
         ProtoWriter.WriteInt64(tokena4, writer);
         long tokena8 = obj.AnimalId;
-        ProtoWriter.WriteFieldHeader(2, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
         ProtoWriter.WriteInt64(tokena8, writer);
         string _stringac = obj.Name;
         if (_stringac != null)
@@ -337,7 +337,7 @@ public sealed partial class ProtoModelClass : TypeModel
             ProtoWriter.WriteString(_stringac, writer);
         }
         long tokenb1 = obj.OwnerId;
-        ProtoWriter.WriteFieldHeader(4, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(4, WireType.Variant, writer);
         ProtoWriter.WriteInt64(tokenb1, writer);
         string _stringb5 = obj.OwnerName;
         if (_stringb5 != null)
@@ -346,7 +346,7 @@ public sealed partial class ProtoModelClass : TypeModel
             ProtoWriter.WriteString(_stringb5, writer);
         }
         long tokenba = obj.EventId;
-        ProtoWriter.WriteFieldHeader(6, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(6, WireType.Variant, writer);
         ProtoWriter.WriteInt64(tokenba, writer);
         string _stringbe = obj.EventName;
         if (_stringbe != null)
@@ -362,14 +362,14 @@ public sealed partial class ProtoModelClass : TypeModel
         // Score and Place are written with WriteInt32. A negative int is sign-extended to 64 bits
         // on the wire, so for example -1 takes 10 bytes, while 0 to 127 take 1.
         int int32c3 = obj.Score;
-        ProtoWriter.WriteFieldHeader(9, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(9, WireType.Variant, writer);
         ProtoWriter.WriteInt32(int32c3, writer);
         long tokenc7 = obj.Prize;
-        ProtoWriter.WriteFieldHeader(10, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(10, WireType.Variant, writer);
         // Prize is an int64, unlike Score and Place, which are int32.
         ProtoWriter.WriteInt64(tokenc7, writer);
         int int32cb = obj.Place;
-        ProtoWriter.WriteFieldHeader(11, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(11, WireType.Variant, writer);
         ProtoWriter.WriteInt32(int32cb, writer);
     }
     private static EventEntry Read(EventEntry obj, ProtoReader reader)
@@ -475,7 +475,7 @@ public sealed partial class ProtoModelClass : TypeModel
     {
         if (obj.GetType() != typeof(Domain.Pelnevik.EventType)) TypeModel.ThrowUnexpectedSubtype(typeof(Domain.Pelnevik.EventType), obj.GetType());
         int int32fd = obj.Id;
-        ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
         ProtoWriter.WriteInt32(int32fd, writer);
         string _string101 = obj.Name;
         if (_string101 != null)
@@ -496,10 +496,10 @@ public sealed partial class ProtoModelClass : TypeModel
             ProtoWriter.WriteString(_string10b, writer);
         }
         int int32110 = obj.SpeciesTypeId;
-        ProtoWriter.WriteFieldHeader(5, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(5, WireType.Variant, writer);
         ProtoWriter.WriteInt32(int32110, writer);
         int int32114 = obj.EventGroupTypeId;
-        ProtoWriter.WriteFieldHeader(6, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(6, WireType.Variant, writer);
         ProtoWriter.WriteInt32(int32114, writer);
         // A null list writes nothing, and so does an empty one. A reader cannot tell the two
         // apart.
@@ -613,7 +613,7 @@ public sealed partial class ProtoModelClass : TypeModel
         }
         // Version is always written, even when it is 0.
         int int32159 = obj.Version;
-        ProtoWriter.WriteFieldHeader(12, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(12, WireType.Variant, writer);
         ProtoWriter.WriteInt32(int32159, writer);
     }
 }

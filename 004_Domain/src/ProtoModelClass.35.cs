@@ -11,16 +11,16 @@ public sealed partial class ProtoModelClass : global::ProtoBuf.Meta.TypeModel {
             // Every field is written even when it is zero. With all values zero the body is 4 × 2
             // + 3 × 5 = 23 bytes. Ints use plain varints, so a negative value such as -1 costs 10
             // bytes, while 300 costs 2 bytes plus the one-byte tag.
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, b);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, b);
             global::ProtoBuf.ProtoWriter.WriteInt32(c, b);
             int d = a.EntityKey;
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, b);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, b);
             global::ProtoBuf.ProtoWriter.WriteInt32(d, b);
             int e = a.Quanitity;
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Varint, b);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, b);
             global::ProtoBuf.ProtoWriter.WriteInt32(e, b);
             int f = a.DesiredQuantity;
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Varint, b);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Variant, b);
             global::ProtoBuf.ProtoWriter.WriteInt32(f, b);
             float g = a.AveragePower;
             // Floats use Fixed32, so each one always takes 4 bytes plus its tag, whatever its
@@ -100,10 +100,10 @@ public sealed partial class ProtoModelClass : global::ProtoBuf.Meta.TypeModel {
         // Both fields are always written; with zero values the body is 4 bytes.
         if (global::System.Object.ReferenceEquals(a.GetType(), typeof(global::Domain.Rpg.ItemReagent))) { 
             int c = a.ItemTypeId;
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, b);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, b);
             global::ProtoBuf.ProtoWriter.WriteInt32(c, b);
             int d = a.Quantity;
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, b);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, b);
             global::ProtoBuf.ProtoWriter.WriteInt32(d, b);
         }
         else {

@@ -104,7 +104,7 @@ public sealed partial class ProtoModelClass : TypeModel
 		{int tmp = instance.Id;
 		// Int fields are always written as varints, zero included. 300 takes two bytes, while a
 		// negative int32 takes ten because it is sign-extended to 64 bits.
-		ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+		ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
 		ProtoWriter.WriteInt32(tmp, dest);}
 		{string tmp = instance.FullId;
 		// A null string writes nothing. On read, the property then keeps whatever value it already
@@ -124,7 +124,7 @@ public sealed partial class ProtoModelClass : TypeModel
 		if(tmp != null) {ProtoWriter.WriteFieldHeader(6, WireType.String, dest);
 		ProtoWriter.WriteString(tmp, dest);}}
 		{int tmp = instance.Version;
-		ProtoWriter.WriteFieldHeader(7, WireType.Varint, dest);
+		ProtoWriter.WriteFieldHeader(7, WireType.Variant, dest);
 		ProtoWriter.WriteInt32(tmp, dest);}
 	}
 	/// <summary>
@@ -186,7 +186,7 @@ public sealed partial class ProtoModelClass : TypeModel
 	private static void Write(global::Domain.Rpg.RaceType instance, ProtoWriter dest) {
 		if((object)instance.GetType() != (object)typeof(global::Domain.Rpg.RaceType)) TypeModel.ThrowUnexpectedSubtype(typeof(global::Domain.Rpg.RaceType), instance.GetType());
 		{int tmp = instance.Id;
-		ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+		ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
 		ProtoWriter.WriteInt32(tmp, dest);}
 		{string tmp = instance.Name;
 		if(tmp != null) {ProtoWriter.WriteFieldHeader(2, WireType.String, dest);
@@ -198,7 +198,7 @@ public sealed partial class ProtoModelClass : TypeModel
 		if(tmp != null) {ProtoWriter.WriteFieldHeader(4, WireType.String, dest);
 		ProtoWriter.WriteString(tmp, dest);}}
 		{int tmp = instance.MonsterTypeId;
-		ProtoWriter.WriteFieldHeader(5, WireType.Varint, dest);
+		ProtoWriter.WriteFieldHeader(5, WireType.Variant, dest);
 		ProtoWriter.WriteInt32(tmp, dest);}
 		{global::System.Collections.Generic.IList<Domain.Rpg.SpellGroup> tmp = instance.SpellGroups;
 		// A null or empty list writes nothing. Otherwise each element goes out as its own
@@ -214,7 +214,7 @@ public sealed partial class ProtoModelClass : TypeModel
 		if(tmp != null) {ProtoWriter.WriteFieldHeader(7, WireType.String, dest);
 		ProtoWriter.WriteString(tmp, dest);}}
 		{int tmp = instance.Version;
-		ProtoWriter.WriteFieldHeader(8, WireType.Varint, dest);
+		ProtoWriter.WriteFieldHeader(8, WireType.Variant, dest);
 		ProtoWriter.WriteInt32(tmp, dest);}
 	}
 	private static global::Domain.Rpg.RaceType Read(global::Domain.Rpg.RaceType existingValue, ProtoReader source) {
@@ -292,7 +292,7 @@ public sealed partial class ProtoModelClass : TypeModel
 	private static void Write(global::Domain.Rpg.ReligionType instance, ProtoWriter dest) {
 		if((object)instance.GetType() != (object)typeof(global::Domain.Rpg.ReligionType)) TypeModel.ThrowUnexpectedSubtype(typeof(global::Domain.Rpg.ReligionType), instance.GetType());
 		{int tmp = instance.Id;
-		ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+		ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
 		ProtoWriter.WriteInt32(tmp, dest);}
 		{string tmp = instance.Name;
 		if(tmp != null) {ProtoWriter.WriteFieldHeader(2, WireType.String, dest);
@@ -315,7 +315,7 @@ public sealed partial class ProtoModelClass : TypeModel
 		if(tmp != null) {ProtoWriter.WriteFieldHeader(6, WireType.String, dest);
 		ProtoWriter.WriteString(tmp, dest);}}
 		{int tmp = instance.Version;
-		ProtoWriter.WriteFieldHeader(7, WireType.Varint, dest);
+		ProtoWriter.WriteFieldHeader(7, WireType.Variant, dest);
 		ProtoWriter.WriteInt32(tmp, dest);}
 	}
 	private static global::Domain.Rpg.ReligionType Read(global::Domain.Rpg.ReligionType existingValue, ProtoReader source) {
@@ -381,7 +381,7 @@ public sealed partial class ProtoModelClass : TypeModel
 	private static void Write(global::Domain.Rpg.SpellCategory instance, ProtoWriter dest) {
 		if((object)instance.GetType() != (object)typeof(global::Domain.Rpg.SpellCategory)) TypeModel.ThrowUnexpectedSubtype(typeof(global::Domain.Rpg.SpellCategory), instance.GetType());
 		{int tmp = instance.Id;
-		ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+		ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
 		ProtoWriter.WriteInt32(tmp, dest);}
 		{string tmp = instance.Name;
 		if(tmp != null) {ProtoWriter.WriteFieldHeader(2, WireType.String, dest);
@@ -396,7 +396,7 @@ public sealed partial class ProtoModelClass : TypeModel
 		if(tmp != null) {ProtoWriter.WriteFieldHeader(5, WireType.String, dest);
 		ProtoWriter.WriteString(tmp, dest);}}
 		{int tmp = instance.Version;
-		ProtoWriter.WriteFieldHeader(6, WireType.Varint, dest);
+		ProtoWriter.WriteFieldHeader(6, WireType.Variant, dest);
 		ProtoWriter.WriteInt32(tmp, dest);}
 	}
 	private static global::Domain.Rpg.SpellCategory Read(global::Domain.Rpg.SpellCategory existingValue, ProtoReader source) {
@@ -457,7 +457,7 @@ public sealed partial class ProtoModelClass : TypeModel
 		ProtoModelClass.Write(tmp, dest);}
 		ProtoWriter.EndSubItem(token, dest);}}
 		{int tmp = instance.ElementId;
-		ProtoWriter.WriteFieldHeader(3, WireType.Varint, dest);
+		ProtoWriter.WriteFieldHeader(3, WireType.Variant, dest);
 		ProtoWriter.WriteInt32(tmp, dest);}
 		{double tmp = instance.BaseDamage;
 		// Doubles use Fixed64, so each takes 8 bytes plus a one-byte header whatever the value,

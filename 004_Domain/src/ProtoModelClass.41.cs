@@ -4,9 +4,7 @@ using System.Collections.Generic;
 using ProtoC = ProtoBuf.ProtoContractAttribute;
 using ProtoI = ProtoBuf.ProtoIncludeAttribute;
 using ProtoM = ProtoBuf.ProtoMemberAttribute;
-using ProtoO = ProtoBuf.ProtoOptionalAttribute;
 using ProtoR = ProtoBuf.ProtoReader;
-using ProtoT = ProtoBuf.ProtoTokenAttribute;
 using ProtoW = ProtoBuf.ProtoWriter;
 
 public sealed partial class ProtoModelClass : TypeModel

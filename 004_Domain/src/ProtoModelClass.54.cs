@@ -3,8 +3,8 @@ using System.Diagnostics;
 using System.Collections.Generic;
 using ProtoBuf;
 using Domain.Patcher;
-using Domain.LocalTrace;
-using Domain.TileType;
+using static Domain.LocalTrace;
+using static Domain.TileType;
 using Domain.ClientServer;
 using Domain.Rpg;
 

@@ -1,9 +1,9 @@
 using Domain;
 using Domain.ClientServer;
-using Domain.LocalTrace;
+using static Domain.LocalTrace;
 using Domain.Patcher;
 using Domain.Rpg;
-using Domain.TileType;
+using static Domain.TileType;
 using ProtoBuf;
 using ProtoBuf.Meta;
 using System.Collections.Generic;

@@ -206,7 +206,7 @@ public sealed partial class ProtoModelClass : TypeModel {
     int value = instance.Id;
     // Numeric and boolean fields are always written, even when zero or false. Reading them back
     // therefore sets them explicitly rather than relying on constructor defaults.
-    global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, writer);
+    global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
     global::ProtoBuf.ProtoWriter.WriteInt32(value, writer);
     string productId = instance.ProductId;
     // A null string is left out entirely, so on read the property keeps its default. An empty
@@ -238,24 +238,24 @@ public sealed partial class ProtoModelClass : TypeModel {
     bool available = instance.Available;
     // A false value still costs two bytes. The header is (7 << 3) | 0 = 56 (0x38), followed by a
     // 0x00 value byte.
-    global::ProtoBuf.ProtoWriter.WriteFieldHeader(7, global::ProtoBuf.WireType.Varint, writer);
+    global::ProtoBuf.ProtoWriter.WriteFieldHeader(7, global::ProtoBuf.WireType.Variant, writer);
     global::ProtoBuf.ProtoWriter.WriteBoolean(available, writer);
     int entityTypeId = instance.EntityTypeId;
-    global::ProtoBuf.ProtoWriter.WriteFieldHeader(8, global::ProtoBuf.WireType.Varint, writer);
+    global::ProtoBuf.ProtoWriter.WriteFieldHeader(8, global::ProtoBuf.WireType.Variant, writer);
     global::ProtoBuf.ProtoWriter.WriteInt32(entityTypeId, writer);
     int maxQuantityPurchasable = instance.MaxQuantityPurchasable;
-    global::ProtoBuf.ProtoWriter.WriteFieldHeader(9, global::ProtoBuf.WireType.Varint, writer);
+    global::ProtoBuf.ProtoWriter.WriteFieldHeader(9, global::ProtoBuf.WireType.Variant, writer);
     global::ProtoBuf.ProtoWriter.WriteInt32(maxQuantityPurchasable, writer);
     int entityKey = instance.EntityKey;
-    global::ProtoBuf.ProtoWriter.WriteFieldHeader(10, global::ProtoBuf.WireType.Varint, writer);
+    global::ProtoBuf.ProtoWriter.WriteFieldHeader(10, global::ProtoBuf.WireType.Variant, writer);
     global::ProtoBuf.ProtoWriter.WriteInt32(entityKey, writer);
     int quantity = instance.Quantity;
-    global::ProtoBuf.ProtoWriter.WriteFieldHeader(11, global::ProtoBuf.WireType.Varint, writer);
+    global::ProtoBuf.ProtoWriter.WriteFieldHeader(11, global::ProtoBuf.WireType.Variant, writer);
     global::ProtoBuf.ProtoWriter.WriteInt32(quantity, writer);
     // The cost travels as a varint and takes more bytes as it grows. For example, 499 becomes 0xF3
     // 0x03 after the 0x60 header. A negative value always takes ten bytes.
     long realMoneyCost = instance.RealMoneyCost;
-    global::ProtoBuf.ProtoWriter.WriteFieldHeader(12, global::ProtoBuf.WireType.Varint, writer);
+    global::ProtoBuf.ProtoWriter.WriteFieldHeader(12, global::ProtoBuf.WireType.Variant, writer);
     global::ProtoBuf.ProtoWriter.WriteInt64(realMoneyCost, writer);
     string realMoneyCostAppearance = instance.RealMoneyCostAppearance;
     if (realMoneyCostAppearance != null) {
@@ -269,7 +269,7 @@ public sealed partial class ProtoModelClass : TypeModel {
     }
     int version = instance.Version;
     // The header for field 15 is (15 << 3) | 0 = 120 (0x78). That is still a single byte.
-    global::ProtoBuf.ProtoWriter.WriteFieldHeader(15, global::ProtoBuf.WireType.Varint, writer);
+    global::ProtoBuf.ProtoWriter.WriteFieldHeader(15, global::ProtoBuf.WireType.Variant, writer);
     global::ProtoBuf.ProtoWriter.WriteInt32(version, writer);
     }
     /// <summary>
@@ -536,7 +536,7 @@ public sealed partial class ProtoModelClass : TypeModel {
         ThrowUnexpectedSubtype(typeof(global::Domain.NameValue), instance.GetType());
     }
     int value = instance.Id;
-    global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, writer);
+    global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
     global::ProtoBuf.ProtoWriter.WriteInt32(value, writer);
     string name = instance.Name;
     if (name != null) {
@@ -819,7 +819,7 @@ public sealed partial class ProtoModelClass : TypeModel {
     global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Fixed32, writer);
     global::ProtoBuf.ProtoWriter.WriteSingle(weight, writer);
     bool ignore = instance.Ignore;
-    global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, writer);
+    global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, writer);
     global::ProtoBuf.ProtoWriter.WriteBoolean(ignore, writer);
     string name = instance.Name;
     if (name != null) {

@@ -3,7 +3,7 @@ using Domain.ClientServer;
 using Domain.Combinat;
 using Domain.Genrpg;
 using Domain.Guilds;
-using Domain.LocalTrace;
+using static Domain.LocalTrace;
 using Domain.Patcher;
 using Domain.Random;
 using Domain.Rpg;

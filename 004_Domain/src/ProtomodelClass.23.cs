@@ -9,7 +9,7 @@ static void Write(global::Domain.Pelnevik.BreedType obj, global::ProtoBuf.ProtoW
 if ((object)(obj.GetType()) != (object)(typeof(global::Domain.Pelnevik.BreedType))) TypeModel.ThrowUnexpectedSubtype(typeof(global::Domain.Pelnevik.BreedType), obj.GetType());
 // Value-type fields are always written, zero included, so the reader sets every one explicitly.
 if (true) { int val = obj.Id;
-ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, dest);
+ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
 // As a standard int32 varint, a negative value takes ten bytes, while 0 to 127 take one.
 ProtoWriter.WriteInt32(val, dest); }
 // A null string is left off the wire, and reading then leaves the target's current value as it is.
@@ -20,25 +20,25 @@ if (obj.Description != null) { string val = obj.Description;
 ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.String, dest);
 ProtoWriter.WriteString(val, dest); }
 if (true) { int val = obj.Rarity;
-ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Varint, dest);
+ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Variant, dest);
 ProtoWriter.WriteInt32(val, dest); }
 if (true) { int val = obj.Height;
-ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.Varint, dest);
+ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.Variant, dest);
 ProtoWriter.WriteInt32(val, dest); }
 if (true) { int val = obj.ManeLength;
-ProtoWriter.WriteFieldHeader(6, global::ProtoBuf.WireType.Varint, dest);
+ProtoWriter.WriteFieldHeader(6, global::ProtoBuf.WireType.Variant, dest);
 ProtoWriter.WriteInt32(val, dest); }
 if (obj.IconUrl != null) { string val = obj.IconUrl;
 ProtoWriter.WriteFieldHeader(7, global::ProtoBuf.WireType.String, dest);
 ProtoWriter.WriteString(val, dest); }
 if (true) { int val = obj.PelnevikClassTypeId;
-ProtoWriter.WriteFieldHeader(8, global::ProtoBuf.WireType.Varint, dest);
+ProtoWriter.WriteFieldHeader(8, global::ProtoBuf.WireType.Variant, dest);
 ProtoWriter.WriteInt32(val, dest); }
 if (true) { int val = obj.SpeciesTypeId;
-ProtoWriter.WriteFieldHeader(9, global::ProtoBuf.WireType.Varint, dest);
+ProtoWriter.WriteFieldHeader(9, global::ProtoBuf.WireType.Variant, dest);
 ProtoWriter.WriteInt32(val, dest); }
 if (true) { int val = obj.AnimalColorTypeId;
-ProtoWriter.WriteFieldHeader(10, global::ProtoBuf.WireType.Varint, dest);
+ProtoWriter.WriteFieldHeader(10, global::ProtoBuf.WireType.Variant, dest);
 ProtoWriter.WriteInt32(val, dest); }
 // A null list writes nothing, so the reader cannot tell null from empty. Each element is written
 // as its own field-11 entry. A null element is not skipped and ends in an exception.
@@ -80,13 +80,13 @@ if (obj.ArtUrl != null) { string val = obj.ArtUrl;
 ProtoWriter.WriteFieldHeader(18, global::ProtoBuf.WireType.String, dest);
 ProtoWriter.WriteString(val, dest); }
 if (true) { int val = obj.Version;
-ProtoWriter.WriteFieldHeader(19, global::ProtoBuf.WireType.Varint, dest);
+ProtoWriter.WriteFieldHeader(19, global::ProtoBuf.WireType.Variant, dest);
 ProtoWriter.WriteInt32(val, dest); }
 if (true) { int val = obj.ZoneTypeId;
-ProtoWriter.WriteFieldHeader(20, global::ProtoBuf.WireType.Varint, dest);
+ProtoWriter.WriteFieldHeader(20, global::ProtoBuf.WireType.Variant, dest);
 ProtoWriter.WriteInt32(val, dest); }
 if (true) { long val = obj.PBOwnerId;
-ProtoWriter.WriteFieldHeader(21, global::ProtoBuf.WireType.Varint, dest);
+ProtoWriter.WriteFieldHeader(21, global::ProtoBuf.WireType.Variant, dest);
 // The 64-bit id is written as a plain varint, so a negative value takes ten bytes.
 ProtoWriter.WriteInt64(val, dest); }
 }
@@ -258,11 +258,11 @@ return obj; }
 static void Write(global::Domain.Pelnevik.ClassBlendShapeWeight obj, global::ProtoBuf.ProtoWriter dest) {
 if ((object)(obj.GetType()) != (object)(typeof(global::Domain.Pelnevik.ClassBlendShapeWeight))) TypeModel.ThrowUnexpectedSubtype(typeof(global::Domain.Pelnevik.ClassBlendShapeWeight), obj.GetType());
 if (true) { int val = obj.ClassTypeId;
-ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, dest);
+ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
 ProtoWriter.WriteInt32(val, dest); }
 // No range is enforced on WeightPercent here; any int32 round-trips unchanged.
 if (true) { int val = obj.WeightPercent;
-ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, dest);
+ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, dest);
 ProtoWriter.WriteInt32(val, dest); }
 }
 static Domain.Pelnevik.ClassBlendShapeWeight Read(global::Domain.Pelnevik.ClassBlendShapeWeight obj, global::ProtoBuf.ProtoReader source) {
@@ -357,7 +357,7 @@ return obj; }
 static void Write(global::Domain.Pelnevik.EventScoreBreedScaling obj, global::ProtoBuf.ProtoWriter dest) {
 if ((object)(obj.GetType()) != (object)(typeof(global::Domain.Pelnevik.EventScoreBreedScaling))) TypeModel.ThrowUnexpectedSubtype(typeof(global::Domain.Pelnevik.EventScoreBreedScaling), obj.GetType());
 if (true) { int val = obj.BreedTypeId;
-ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, dest);
+ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
 ProtoWriter.WriteInt32(val, dest); }
 // Scale and Bonus are always written as four-byte floats, even when zero.
 if (true) { float val = obj.Scale;

@@ -13,7 +13,10 @@ namespace Domain.ClientServer
 	{
 		None,
 		Direct,
-		Passthrough
+		Passthrough,
+		// Names the protobuf model (004_Domain) uses for these values.
+		Server = None,
+		Client = Direct,
 	}
 
 	public interface IBaseConnection

@@ -9,7 +9,11 @@ namespace Domain.ClientServer
 	{
 		Load,
 		Save,
-		Delete
+		Delete,
+		// Names the protobuf model (004_Domain) uses for these values.
+		load = Load,
+		save = Save,
+		field = Delete,
 	}
 
 	public interface ILoadSaveObject

@@ -8,6 +8,11 @@ namespace Domain.Patcher
 		Win64 = 0,
 		Win32 = 1,
 		OSX = 2,
-		Linux = 3
+		Linux = 3,
+		// Names the protobuf model (004_Domain) uses for these values.
+		pbPlatformWord_unity = Win64,
+		pbIOSx86 = Win32,
+		pbIOSArm = OSX,
+		pbAndroidDevice = Linux,
 	}
 }

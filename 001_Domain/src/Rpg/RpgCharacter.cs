@@ -54,6 +54,12 @@ namespace Domain.Rpg {
 
         public int RegularZoneId { get; set; }
 
+        /// <summary>
+        /// Changes to this character queued as commands; the game room saves the character and
+        /// clears the list after processing.
+        /// </summary>
+        public IList<Command> UpdateCommands { get; set; }
+
         public RpgCharacter() {
             // Characters default to faction category 7, while BaseMonster uses 6.
             FactionCategoryId = 7;
@@ -172,6 +178,20 @@ namespace Domain.Rpg {
             Stats.Add(ret);
             _stats[id] = ret;
             return _stats[id];
+        }
+
+        /// <summary>
+        /// Queues a command named name with data and the variables vars.
+        /// </summary>
+        public void AddUpdateCommand(string name, object data = null, IDictionary<string, string> vars = null) {
+            if (UpdateCommands == null) UpdateCommands = new List<Command>();
+            Command comm = new Command { Name = name, Data = data };
+            if (vars != null) {
+                foreach (KeyValuePair<string, string> kv in vars) {
+                    comm.SetVar(kv.Key, kv.Value);
+                }
+            }
+            UpdateCommands.Add(comm);
         }
 
     }

@@ -9,6 +9,18 @@ namespace Services.ClientServer
 {
     public class StubCommandResultRoom : CommandResultRoom
     {
+        // A room with no game of its own: clients bring no stored state and leave none.
+        public override void LoadClient(string clientId, GameState initGameState = null, Dictionary<string, string> args = null)
+        {
+        }
+
+        public override void SaveClient(string clientId)
+        {
+        }
+
+        public override void SetupRoom(GameState gs, IDictionary<string, string> dict)
+        {
+        }
     }
     public abstract class CommandResultRoom : BaseRoom, ICommandResultRoom
     {

@@ -1,6 +1,4 @@
 using System;
-namespace Domain
-{
 	public sealed partial class ProtoModelClass : global::ProtoBuf.Meta.TypeModel
 	{
 		/// <summary>
@@ -1044,4 +1042,3 @@ namespace Domain
 			global::ProtoBuf.ProtoWriter.WriteInt32(version, dest);
 		}
 	}
-}

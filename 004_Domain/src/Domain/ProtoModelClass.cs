@@ -6,8 +6,6 @@ using Domain;
 using Domain.Rpg;
 
 #pragma warning disable CS1591, CS0612, CS3021, IDE1006
-namespace Domain
-{
     public sealed partial class ProtoModelClass : TypeModel
     
     
@@ -272,7 +270,7 @@ namespace Domain
             // needSave is always written, even when false, so field 2 is present in every
             // GameState message.
             bool needSave = haveObject.needSave;
-            ProtoWriter.WriteFieldHeader(2, WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
             ProtoWriter.WriteBoolean(needSave, dest);
             if (haveObject.rand != null)
             {
@@ -873,6 +871,5 @@ namespace Domain
         }
 
     }
-}
 
 #pragma warning restore CS1591, CS0612, CS3021, IDE1006

@@ -1,6 +1,5 @@
 using System;
 
-namespace ProtoBuf {
 	public sealed partial class ProtoModelClass : ProtoBuf.Meta.TypeModel {
 		/// <summary>
 		/// When obj is non-null, fields present in the stream overwrite its members and absent
@@ -449,4 +448,3 @@ namespace ProtoBuf {
 			return obj;
 		}
 	}
-}

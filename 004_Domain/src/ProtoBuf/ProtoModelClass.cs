@@ -4,8 +4,6 @@ using ProtoBuf.Meta;
 using Domain;
 using Domain.Rpg;
 
-namespace ProtoBuf
-{
     public sealed partial class ProtoModelClass : global::ProtoBuf.Meta.TypeModel
     {
         /// <summary>
@@ -370,7 +368,7 @@ namespace ProtoBuf
 						// StartSubItem and EndSubItem must stay paired around the nested write.
 						// EndSubItem settles the length prefix that the String wire type promises.
 						ProtoBuf.SubItemToken token = ProtoBuf.ProtoWriter.StartSubItem(x, dest);
-						global::ProtoBuf.ProtoModelClass.Write(x, dest);
+						global::ProtoModelClass.Write(x, dest);
 						ProtoBuf.ProtoWriter.EndSubItem(token, dest);
 					}
 				}
@@ -387,7 +385,7 @@ namespace ProtoBuf
 						var x = en.Current;
 						ProtoBuf.ProtoWriter.WriteFieldHeader(3, WireType.String, dest);
 						ProtoBuf.SubItemToken token = ProtoBuf.ProtoWriter.StartSubItem(x, dest);
-						global::ProtoBuf.ProtoModelClass.Write(x, dest);
+						global::ProtoModelClass.Write(x, dest);
 						ProtoBuf.ProtoWriter.EndSubItem(token, dest);
 					}
 				}
@@ -439,7 +437,7 @@ namespace ProtoBuf
 						SubItemToken sitok = ProtoReader.StartSubItem(source);
 						// Each element is read into a fresh Item because null is passed in, so
 						// elements never merge with items already in the list.
-						global::Domain.Rpg.Item x = global::ProtoBuf.ProtoModelClass.Read((Domain.Rpg.Item) null, source);
+						global::Domain.Rpg.Item x = global::ProtoModelClass.Read((Domain.Rpg.Item) null, source);
                         ProtoReader.EndSubItem(sitok, source);
 						tmp5.Add(x);
 					} while (source.TryReadFieldHeader(fieldNumber));
@@ -463,7 +461,7 @@ namespace ProtoBuf
 					fieldNumber = source.FieldNumber;
 					do {
 						SubItemToken sitok = ProtoReader.StartSubItem(source);
-						global::Domain.Rpg.EquippedItem x = global::ProtoBuf.ProtoModelClass.Read((Domain.Rpg.EquippedItem) null, source);
+						global::Domain.Rpg.EquippedItem x = global::ProtoModelClass.Read((Domain.Rpg.EquippedItem) null, source);
                         ProtoReader.EndSubItem(sitok, source);
 						tmp9.Add(x);
 					} while (source.TryReadFieldHeader(fieldNumber));
@@ -511,7 +509,7 @@ namespace ProtoBuf
 			{
 				ProtoBuf.ProtoWriter.WriteFieldHeader(2, WireType.String, dest);
 				ProtoBuf.SubItemToken token = ProtoBuf.ProtoWriter.StartSubItem(tmp2, dest);
-				global::ProtoBuf.ProtoModelClass.Write(tmp2, dest);
+				global::ProtoModelClass.Write(tmp2, dest);
 				ProtoBuf.ProtoWriter.EndSubItem(token, dest);
 			}
 		}
@@ -542,7 +540,7 @@ namespace ProtoBuf
 					// same Item instead of replacing it. A null result leaves Equipment unchanged.
 					Domain.Rpg.Item tmp3 = value.Equipment;
 					SubItemToken sitok = ProtoReader.StartSubItem(source);
-                    Domain.Rpg.Item tmp5 = global::ProtoBuf.ProtoModelClass.Read(tmp3, source);
+                    Domain.Rpg.Item tmp5 = global::ProtoModelClass.Read(tmp3, source);
                     ProtoReader.EndSubItem(sitok, source);
 					if (tmp5 != null) {
 						value.Equipment = tmp5;
@@ -603,7 +601,7 @@ namespace ProtoBuf
 						var x = en.Current;
 						ProtoBuf.ProtoWriter.WriteFieldHeader(5, WireType.String, dest);
 						ProtoBuf.SubItemToken token = ProtoBuf.ProtoWriter.StartSubItem(x, dest);
-						global::ProtoBuf.ProtoModelClass.Write((global::Domain.Rpg.BaseEffect)x, dest);
+						global::ProtoModelClass.Write((global::Domain.Rpg.BaseEffect)x, dest);
 						ProtoBuf.ProtoWriter.EndSubItem(token, dest);
 					}
 				}
@@ -691,7 +689,7 @@ namespace ProtoBuf
 						// The BaseEffect result is cast to ItemEffect. A result that is not an
 						// ItemEffect throws InvalidCastException here, while null passes the cast
 						// and is added as a null element.
-						global::Domain.Rpg.ItemEffect x = (global::Domain.Rpg.ItemEffect)(object)global::ProtoBuf.ProtoModelClass.Read((Domain.Rpg.BaseEffect) null, source);
+						global::Domain.Rpg.ItemEffect x = (global::Domain.Rpg.ItemEffect)(object)global::ProtoModelClass.Read((Domain.Rpg.BaseEffect) null, source);
                         ProtoReader.EndSubItem(sitok, source);
 						tmp11.Add(x);
 					} while (source.TryReadFieldHeader(fieldNumber));
@@ -794,7 +792,7 @@ namespace ProtoBuf
 						var x = en.Current;
 						ProtoBuf.ProtoWriter.WriteFieldHeader(8, WireType.String, dest);
 						ProtoBuf.SubItemToken token = ProtoBuf.ProtoWriter.StartSubItem(x, dest);
-						global::ProtoBuf.ProtoModelClass.Write(x, dest);
+						global::ProtoModelClass.Write(x, dest);
 						ProtoBuf.ProtoWriter.EndSubItem(token, dest);
 					}
 				}
@@ -812,4 +810,3 @@ namespace ProtoBuf
 		}
     }
 	
-}

@@ -1,4 +1,3 @@
-namespace ProtoModel {
   public sealed partial class ProtoModelClass : global::ProtoBuf.Meta.TypeModel {
     /// <summary>
     /// Writes the enum as field 1 of a wrapper message holding only that field. Any value outside
@@ -300,7 +299,7 @@ namespace ProtoModel {
       if(instance is global::Domain.Pelnevik.PelnevikGameValues) {
         global::ProtoBuf.ProtoWriter.WriteFieldHeader(30498, global::ProtoBuf.WireType.String, dest);
         var tok = global::ProtoBuf.ProtoWriter.StartSubItem(null, dest);
-        global::ProtoModel.ProtoModelClass.Write((global::Domain.Pelnevik.PelnevikGameValues)instance, dest);
+        global::ProtoModelClass.Write((global::Domain.Pelnevik.PelnevikGameValues)instance, dest);
         global::ProtoBuf.ProtoWriter.EndSubItem(tok, dest);
       } else {
         // Any GameValues subclass other than PelnevikGameValues has no mapping and throws here.
@@ -361,7 +360,7 @@ namespace ProtoModel {
           var tok = global::ProtoBuf.ProtoReader.StartSubItem(source);
           // If no base field came first, instance is still null here. The subtype reader receives
           // null and its result becomes the instance.
-          instance = global::ProtoModel.ProtoModelClass.Read((global::Domain.Pelnevik.PelnevikGameValues)instance, source);
+          instance = global::ProtoModelClass.Read((global::Domain.Pelnevik.PelnevikGameValues)instance, source);
           global::ProtoBuf.ProtoReader.EndSubItem(tok, source);
           break;
         }
@@ -699,7 +698,7 @@ namespace ProtoModel {
           foreach(global::Domain.GameRequestPlayer obj in tmpList) {
             global::ProtoBuf.ProtoWriter.WriteFieldHeader(7, global::ProtoBuf.WireType.String, dest);
             var tok = global::ProtoBuf.ProtoWriter.StartSubItem(obj, dest);
-            global::ProtoModel.ProtoModelClass.Write(obj, dest);
+            global::ProtoModelClass.Write(obj, dest);
             global::ProtoBuf.ProtoWriter.EndSubItem(tok, dest);
           }
         }
@@ -707,4 +706,3 @@ namespace ProtoModel {
     }
   }
   
-}

@@ -419,6 +419,39 @@ namespace Common.Repo
             }
         }
 
+        /// <summary>
+        /// Deletes every object matching the conditions (as in LoadQuery).
+        /// </summary>
+        public bool DeleteByQuery(IList<QueryParams> args)
+        {
+            bool ok = true;
+            foreach (T t in LoadQuery(args))
+            {
+                if (!Delete(t))
+                    ok = false;
+            }
+            return ok;
+        }
+
+        /// <summary>
+        /// Writes every object matching the condition again.
+        /// </summary>
+        public bool UpdateByQuery(QueryParams arg)
+        {
+            return SaveAll(LoadQuery(new List<QueryParams> { arg }));
+        }
+
+        /// <summary>
+        /// Whether a stored object holds key as one of its text values (a marker row saved under
+        /// that name, for example).
+        /// </summary>
+        public bool HasProperty(string key)
+        {
+            if (string.IsNullOrEmpty(key))
+                return false;
+            return LoadEverything().Any(o => o.GetType().GetProperties().Any(p => p.PropertyType == typeof(string) && p.GetIndexParameters().Length == 0 && (string)p.GetValue(o) == key));
+        }
+
         #endregion
 
         #region Files

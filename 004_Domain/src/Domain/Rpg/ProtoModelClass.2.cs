@@ -3,8 +3,9 @@ using System.Collections.Generic;
 using System.Collections;
 using ProtoBuf;
 using ProtoBuf.Meta;
+using Domain;
+using Domain.Rpg;
 
-namespace Domain.Rpg {
   public sealed partial class ProtoModelClass : ProtoBuf.Meta.TypeModel {
     private static void Write(FactionStub obj, ProtoWriter writer) {
       Faction faction = obj as Faction;
@@ -753,4 +754,3 @@ namespace Domain.Rpg {
       }
     }
   }
-}

@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using System.Xml.Serialization;
 using System.ComponentModel; 
 
-namespace Domain.Rpg {
     #region Domain.Rpg.CreatureType
             public sealed partial class ProtoModelClass : ProtoBuf.Meta.TypeModel {
         
@@ -762,4 +761,3 @@ namespace Domain.Rpg {
     }
                 #endregion // Domain.Rpg.BaseEffect
             
-}

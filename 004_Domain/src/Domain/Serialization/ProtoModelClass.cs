@@ -3,8 +3,6 @@ using System.Collections.Generic;
 using ProtoBuf;
 using Domain;
 using ProtoBuf.Meta;
-namespace Domain.Serialization
-{
     public sealed partial class ProtoModelClass : TypeModel
     {
         /// <summary>
@@ -940,4 +938,3 @@ namespace Domain.Serialization
             if(value.GetType() != typeof(Domain.IDataObject)) ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(Domain.IDataObject), value.GetType());
         }
     }
-}

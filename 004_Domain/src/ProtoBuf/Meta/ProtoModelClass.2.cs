@@ -1,6 +1,4 @@
 #pragma warning disable CS0169, CS1591, CS8981
-namespace ProtoBuf.Meta
-{
     /// <summary>
     /// Provides protobuf serialization support for the following types:
     /// <see cref="Domain.PelnevikCharacterResult" />, <see cref="Domain.WorldFullDataResult" />, <see cref="Domain.ResultSet" />, <see cref="Domain.Tile" />, <see cref="Domain.TileType" />, <see cref="Domain.TutorialList" />, <see cref="Domain.Tutorial" />.
@@ -1085,6 +1083,5 @@ namespace ProtoBuf.Meta
             global::ProtoBuf.ProtoWriter.WriteInt32(version, b);
         }
     }
-}
 
 #pragma warning restore CS0169, CS1591, CS8981

@@ -1,6 +1,5 @@
 #pragma warning disable CS1591, CS0612, CS3021, IDE1006
-namespace ProtoBuf.Meta
-{
+using ProtoBuf.Meta;
     /// <summary>Represents a type-model, which specifies the layout and rules to be used when serializing and deserializing a set of types.</summary>
     public sealed partial class ProtoModelClass : TypeModel
     {
@@ -1086,5 +1085,4 @@ namespace ProtoBuf.Meta
             return character;
         }
     }
-}
 #pragma warning restore CS1591, CS0612, CS3021, IDE1006

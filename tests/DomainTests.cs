@@ -5,6 +5,10 @@ using Common;
 using Domain;
 using Xunit;
 
+// The command table of CommandService is shared by every setup in the process, so test classes
+// run one after another.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
 namespace Tests
 {
     public class DomainTests

@@ -11,7 +11,8 @@ namespace Domain
 
 	// On the serialization:
 	// Inside the format itself, there are a set of delimiters which delineate different objects, both base types and
-	// nested classes.  Inside the class format, properties which are null, empty strings or "0" will not be saved.
+	// nested classes.  Inside the class format, properties which are null, empty strings or "0" (where the
+	// constructor also gives 0) will not be saved.
 	// This implies that upon deserialization these members are left alone.
 
 	// NOTE:  Copies and deserialization will only work if both sides have the same structure (eg, all of the types
@@ -28,8 +29,8 @@ namespace Domain
 
 		/// <summary>
 		/// Deep copy by a full serialize and deserialize round trip. Properties that are null,
-		/// empty strings or zero are not written, so in the copy they keep whatever the default
-		/// constructor gave them.
+		/// empty strings, or zero where the default constructor also gives zero, are not written,
+		/// so in the copy they keep whatever the default constructor gave them.
 		/// </summary>
 		public static object MakeCopy(object obj)
 		{
@@ -375,7 +376,7 @@ namespace Domain
 					if (DomainUtils.IsValueType (info.PropertyType.Name)) {
 						double res = 0; 
 						if (double.TryParse (o.ToString (), out res)) {
-							if (res == 0)
+							if (res == 0 && IsZeroWhenConstructed (t, info))
 								continue;
 						}
 					}
@@ -387,6 +388,26 @@ namespace Domain
 				sb.Append (TypeEndPrefix + GetShortenedTypeName(t.FullName));
 				sb.Append ("\n");							// No real need to delim this particular part (saves space)
 			}
+		}
+
+		/// <summary>
+		/// A zero is only left out where the type's constructor also gives zero, since reading
+		/// leaves unwritten properties at the constructed value: a piece built at -1, -1 must
+		/// still write a 0, 0. One constructed instance per type is kept for the comparison.
+		/// </summary>
+		static Dictionary<Type, object> _constructed = new Dictionary<Type, object> ();
+		static bool IsZeroWhenConstructed (Type t, PropertyInfo info)
+		{
+			object constructed;
+			lock (_constructed) {
+				if (!_constructed.TryGetValue (t, out constructed)) {
+					try { constructed = DomainUtils.DefaultConstructor (t); } catch (Exception) { constructed = null; }
+					_constructed [t] = constructed;
+				}
+			}
+			object val = DomainUtils.GetObjectValue (constructed, info);
+			double res = 0;
+			return val == null || !double.TryParse (val.ToString (), out res) || res == 0;
 		}
 
 		/// <summary>
@@ -567,6 +588,7 @@ namespace Domain
 
 			int initPos = currPos;
 			string firstLine = GetNextLine (txt, ref currPos);
+			if (firstLine == ArrayItemEnd || firstLine == ListItemEnd) return null; // a null item
 			if (firstLine == ArrayStart) {
 				return ReadArray(txt, ref currPos);
 			} else if (firstLine == ListStart) {
@@ -612,7 +634,8 @@ namespace Domain
 				} else {
 					// Parsing falls back in order: DomainUtils, then Enum.Parse, then the type's
 					// TypeConverter. A converter failure gives null.
-					string valueTypeLine = GetNextLine (txt, ref currPos);
+					// A value written without a type line (an array or list item) is the first line itself.
+					string valueTypeLine = FindTypeFromName (firstLine) == null ? firstLine : GetNextLine (txt, ref currPos);
 					object outRet = DomainUtils.ValueFromString (t.FullName, valueTypeLine);
 					if (outRet != null)
 						return outRet;

@@ -111,6 +111,14 @@ namespace Domain
     // Names 003_Services uses for a move that was not made.
     Nothing = Failed,
     ERROR = Failed,
+    // Names the Combinat game (003_Services/src/Combinat) uses: a refused move, a plain move, an
+    // attack the target survived, and an attack that removed the target.
+    Invalid = Failed,
+    Success = Moved,
+    SuccessCapturedPiece = Attacked,
+    Attack = Attacked,
+    SuccessWithCapture = Killed,
+    AttackWin = Killed,
   }
 
   public enum GameMovement
@@ -122,6 +130,16 @@ namespace Domain
     Explore = None,
     Battle = Ground,
     Skip = Flying,
+    // Names the Combinat game uses: army pieces move on the ground, flyers through the air; the
+    // other piece kinds move, attack, fight in melee or transform, and Adjacent is a strike on a
+    // neighbouring cell.
+    Army = Ground,
+    Air = Flying,
+    MOVE = 3,
+    ATTACK = 4,
+    Melee = 5,
+    Transform = 6,
+    Adjacent = 7,
   }
 
   /// <summary>
@@ -185,6 +203,14 @@ namespace Domain
     // Single-player story games, and finished games.
     Story = 101,
     Finished = 102,
+    // Names the Combinat game uses: a local game against the computer (also its single-player
+    // game), a local game whose every team the one user plays, and two kinds of online game that
+    // it sets up with their own game ids.
+    Local_AI = AI,
+    SINGLE_PLAYER_COMBINAT = AI,
+    Test_Local = LocalPvp,
+    AI_Game = 103,
+    Offline_Online = 104,
   }
 
   [Serializable]

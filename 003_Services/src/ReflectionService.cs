@@ -130,13 +130,15 @@ namespace Services
 
         /// <summary>
         /// The list as items of S: items that are already S are kept, others are copied into a new
-        /// S property by property. A null list gives an empty one.
+        /// S property by property. Then every id that S names with a public int constant and the
+        /// list lacks is added as a new S named after the constant (e.g. ItemCategory.Gem = 40
+        /// gives { Id = 40, Name = "Gem" }), so a null list gives just those.
         /// </summary>
         public IList<T> GenDataList<S, T>(IList<T> origList) where S : T, new()
         {
             List<T> list = new List<T>();
             if (origList == null)
-                return list;
+                origList = new List<T>();
             foreach (T item in origList)
             {
                 if (item == null || item is S)
@@ -151,6 +153,18 @@ namespace Services
                         p.SetValue(newItem, p.GetValue(item));
                 }
                 list.Add(newItem);
+            }
+            foreach (FieldInfo f in typeof(S).GetFields(BindingFlags.Public | BindingFlags.Static | BindingFlags.FlattenHierarchy))
+            {
+                if (!f.IsLiteral || f.FieldType != typeof(int))
+                    continue;
+                int id = (int)f.GetValue(null);
+                if (list.Exists(item => item is IId && ((IId)item).Id == id))
+                    continue;
+                S constItem = new S();
+                SetObjectValue(constItem, "Id", id);
+                SetObjectValue(constItem, "Name", f.Name);
+                list.Add(constItem);
             }
             return list;
         }

@@ -58,7 +58,7 @@ namespace Common
         /// <summary>
         /// The same items as a list of the base type T.
         /// </summary>
-        public static IList<T> ConvertFrom<S, T>(IList<S> list) where S : T
+        public static List<T> ConvertFrom<S, T>(IList<S> list) where S : T
         {
             List<T> result = new List<T>();
             if (list == null)

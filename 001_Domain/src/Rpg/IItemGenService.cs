@@ -8,7 +8,7 @@ namespace Domain.Rpg
 	/// </summary>
 	public interface IItemGenService : IService
 	{
-		void CreateWorldItem(GameState gs, ItemWorldGenData iwd, GameStateObjectDelegate handler);
+		void CreateWorldItem(GameState gs, ItemWorldGenData iwd, GameStateObjectDelegate handler = null);
 		void Destroy(GameState gs, IWorldItem wi);
 		void DestroyAllActive(GameState gs);
 		IList<IWorldItem> GetItems(GameState gs);

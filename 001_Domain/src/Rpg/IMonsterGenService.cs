@@ -7,7 +7,7 @@ namespace Domain.Rpg
 		/// <summary>
 		/// The created monster is handed to the handler rather than returned.
 		/// </summary>
-		void Create(GameState gs, MonsterGenData md, GameStateObjectDelegate handler);
+		void Create(GameState gs, MonsterGenData md, GameStateObjectDelegate handler = null);
 		void Destroy(GameState gs, IWorldMonster wm);
 		int GetMonsterLevel(GameState gs, int monsterTypeId, int passedInLevel, int randomSeed);
 		void DestroyAllActive(GameState gs);

@@ -11,7 +11,7 @@ namespace Services.Combinat
     {
         public override int GetPieceType()
         {
-            return (int) CombinatPieceType.Tower;
+            return (int) CombinatPieceTypes.Tower;
         }
         
         public override int GetConvertMoveCost()

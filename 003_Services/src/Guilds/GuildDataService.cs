@@ -72,6 +72,78 @@ namespace Services.Guilds
             return full;
         }
 
+
+        /// <summary>
+        /// Saves obj through the repository of DT. An object without a row id (zero or
+        /// negative) gets one first, so a new guild, tier, member or application is a new row
+        /// and its Id can be used right after saving. False when obj is not a DT.
+        /// </summary>
+        protected bool SaveGuildObject<DT>(GameState gs, ILongId obj) where DT : ILongId
+        {
+            if (gs == null || gs.repoFact == null || !(obj is DT))
+            {
+                return false;
+            }
+
+            IQueryRepository<DT> qr = gs.repoFact.Find<DT>() as IQueryRepository<DT>;
+            if (qr == null) return false;
+
+            if (obj.Id < 1)
+            {
+                obj.Id = qr.CreateNewRowId((DT)obj, 0);
+            }
+
+            return qr.Save((DT)obj, "");
+        }
+
+        protected bool DeleteGuildObject<DT>(GameState gs, ILongId obj) where DT : ILongId
+        {
+            if (gs == null || gs.repoFact == null || !(obj is DT))
+            {
+                return false;
+            }
+
+            IQueryRepository<DT> qr = gs.repoFact.Find<DT>() as IQueryRepository<DT>;
+            if (qr == null) return false;
+
+            return qr.Delete((DT)obj);
+        }
+
+        public bool SaveGuild(GameState gs, Guild g)
+        {
+            return SaveGuildObject<G>(gs, g);
+        }
+
+        public bool SaveGuildTier(GameState gs, GuildTier t)
+        {
+            return SaveGuildObject<T>(gs, t);
+        }
+
+        public bool SaveGuildMember(GameState gs, GuildMember mem)
+        {
+            return SaveGuildObject<M>(gs, mem);
+        }
+
+        public bool SaveGuildApplication(GameState gs, GuildApplication app)
+        {
+            return SaveGuildObject<A>(gs, app);
+        }
+
+        public bool DeleteGuildTier(GameState gs, GuildTier t)
+        {
+            return DeleteGuildObject<T>(gs, t);
+        }
+
+        public bool DeleteGuildMember(GameState gs, GuildMember mem)
+        {
+            return DeleteGuildObject<M>(gs, mem);
+        }
+
+        public bool DeleteGuildApplication(GameState gs, GuildApplication app)
+        {
+            return DeleteGuildObject<A>(gs, app);
+        }
+
         
 
         public IList<ST> GetGuildList<DT,ST>(GameState gs, long guildId) where DT : ST where ST : ILongId

@@ -334,6 +334,45 @@ namespace Services.Guilds
         }
 
 
+        /// <summary>
+        /// Turns down a user's application: whoever may admit players to the guild may refuse
+        /// them, and the application is deleted.
+        /// </summary>
+        public Result DenyGuildAdmissionComm(GameState gs, Command comm)
+        {
+            if (Params.Bad(gs, comm)) return Params.Failure(gs, comm);
+
+            IGuildDataService gServ = gs.fact.GetInstance<IGuildDataService>();
+
+            long guildId = comm.GetLong("guildid");
+            long userId = comm.GetLong("userid");
+
+            Guild tgld = gServ.LoadGuild(gs, guildId);
+            if (tgld == null)
+            {
+                return new Result("That guild doesn't exist!", false);
+            }
+
+            if (!CanPerformAction(gs, gs.user.DatabaseId, guildId, (int)GuildActionsList.AddPlayers))
+            {
+                return new Result("You can't turn down applications to this guild!", false);
+            }
+
+            GuildApplication app = gServ.GetGuildApplication(gs, guildId, userId);
+            if (app == null)
+            {
+                return new Result("This user didn't apply to this guild.", false);
+            }
+
+            if (gServ.DeleteGuildApplication(gs, app))
+            {
+                return new Result("Application denied.", true) { Data = app };
+            }
+
+            return new Result("Failed to deny the application.", false);
+        }
+
+
         public Result RemoveGuildMemberComm(GameState gs, Command comm)
         {
             if (Params.Bad(gs, comm)) return Params.Failure(gs, comm);

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using Common;
 using Domain;
-using Domain.Entity;
 using Domain.Rpg;
 
 namespace Services.Rpg
@@ -201,7 +200,7 @@ namespace Services.Rpg
 			if (rec == null)
 			{
 				rec = new Recipe();
-				rec.Id = data.Recipes.GetNextId();
+				rec.Id = ListUtils.GetNextId(data.Recipes);
 				data.Recipes.Add(rec);
 			}
 

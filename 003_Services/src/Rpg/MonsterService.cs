@@ -711,10 +711,10 @@ namespace Services.Rpg
                     {
                         float otherX = tsw.X;
                         float otherZ = tsw.Z;
-                        float dx = sw.X - otherX;
-                        float dz = sw.Z - otherZ;
+                        float fdx = sw.X - otherX;
+                        float fdz = sw.Z - otherZ;
 
-                        float dist = (float)Math.Sqrt(dx * dx + dz * dz);
+                        float dist = (float)Math.Sqrt(fdx * fdx + fdz * fdz);
 
                         float endFollowDistance = 3.0f;
 

@@ -19,6 +19,7 @@ namespace Services.Rpg
 			// Services injected under an interface are looked up by that interface; FactionService
 			// is registered by its own type because the location monster code asks for
 			// FactionService directly.
+			fact.Inject<IGameDataService>(new RpgGameDataService<RpgGameData>());
 			fact.Inject(new CraftingService() );
 			fact.Inject(new FactionService());
 			fact.Inject<ILevelService>(new RpgLevelService() );

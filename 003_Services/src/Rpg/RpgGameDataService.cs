@@ -1638,5 +1638,44 @@ namespace Services.Rpg
             AddEntityListToTileTypes(origData, origData.BridgeTypes, (int)EntityTypes.BridgeType);
             AddEntityListToTileTypes(origData, origData.FenceTypes, (int)EntityTypes.FenceType);
         }
+
+        /// <summary>
+        /// Appends the non-generated entries set aside by ClearListAndReturnEnd.
+        /// </summary>
+        protected void AppendNonGeneratedList<T>(IList<T> list, IList<T> endList) {
+            if(list == null || endList == null) return;
+            foreach(T item in endList) list.Add(item);
+        }
+
+        /// <summary>
+        /// Gives every entity of the list that has none yet a tile type on the objects layer that
+        /// points at it (EntityTypeId, EntityKey), named like the entity.
+        /// </summary>
+        protected void AddEntityListToTileTypes<T>(RpgGameData data, IList<T> list, int entityTypeId) where T : IIndexedGameItem {
+            if(data == null || list == null) return;
+            if(data.TileTypes == null) data.TileTypes = new List<TileType>();
+            foreach(T entity in list) {
+                if(entity == null || entity.Id < 1) continue;
+                TileType tile = null;
+                foreach(TileType t in data.TileTypes) {
+                    if(t.EntityTypeId == entityTypeId && t.EntityKey == entity.Id) {
+                        tile = t;
+                        break;
+                    }
+                }
+                if(tile == null) {
+                    tile = new TileType();
+                    tile.Id = ListUtils.GetNextId(data.TileTypes);
+                    tile.EntityTypeId = entityTypeId;
+                    tile.EntityKey = entity.Id;
+                    tile.Layer = TileType.MapLayer.Objects;
+                    tile.Name = entity.Name;
+                    tile.Description = entity.Description;
+                    tile.IconUrl = entity.IconUrl;
+                    tile.ArtUrl = entity.ArtUrl;
+                    data.TileTypes.Add(tile);
+                }
+            }
+        }
     }
 }

@@ -1,10 +1,6 @@
 using Domain;
-using Domain.Ai;
-using Domain.Entity;
 using Domain.Rpg;
 using Common;
-using Domain.UI;
-using Utility;
 
 namespace Services.Rpg
 {

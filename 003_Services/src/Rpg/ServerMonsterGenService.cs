@@ -3,7 +3,6 @@ using Domain.Rpg;
 using System.Collections.Concurrent;
 using System.Linq;
 using System.Runtime;
-using Domain.Rpg.HumanoidInventory;
 using Domain.ClientServer;
 
 namespace Services.Rpg

@@ -142,8 +142,8 @@ namespace Services.Rpg
                     damage = ldata.MobDamage; 
                 }
             }
-            targetMonster.AddStat( gs, StatType.STAT_Health, StatSubType.SUBSTAT_Current, -damage );
-            if ( targetMonster.GetStat( StatType.STAT_Health, StatSubType.SUBSTAT_Current ) < 1 )
+            targetMonster.AddStat( gs, StatType.Health, SV.Curr, -damage );
+            if ( targetMonster.GetStat( StatType.Health, SV.Curr ) < 1 )
             {
                 RpgCharacter rc = m.DataObject as RpgCharacter;
                 if ( rc == null )

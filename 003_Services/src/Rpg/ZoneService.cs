@@ -329,7 +329,7 @@ namespace Services.Rpg
 		/// Returns null for a room of the wrong type but an empty room data when game state or game
 		/// data is missing.
 		/// </summary>
-		public virtual object GetRoomSnapshot(Domain.GameState gs, ClientServer.ICommandResultRoom roomIn)
+		public virtual object GetRoomSnapshot(Domain.GameState gs, Domain.ClientServer.ICommandResultRoom roomIn)
 		{
 			IRpgGameRoom room = roomIn as IRpgGameRoom;
 			if (room == null)

@@ -2,7 +2,6 @@ namespace Services.Guilds.Commands
 {
 	using System.Web;
 	using Domain;
-	using Domain.Stats;
 	
 	
 	using Domain.Guilds;

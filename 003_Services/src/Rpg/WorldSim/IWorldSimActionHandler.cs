@@ -1,6 +1,5 @@
 using Domain;
 using Domain.Rpg;
-using Domain.Srpg;
 
 
 namespace Services.Rpg.WorldSim

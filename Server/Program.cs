@@ -85,8 +85,32 @@ namespace Server
             // SetupGame takes the environment and the game from the role service.
             gs.fact.Inject<IRoleService>(new StubRoleService() { Env = "Dev", GamePrefix = game ?? "" });
             new SetupService().SetupGame(gs.fact, gs.repoFact, gs.settings);
-            gs.data = gs.fact.GetInstance<IGameDataService>().GetGameData(gs.fact, gs.repoFact, gs.settings);
+            IGameDataService gds = gs.fact.GetInstance<IGameDataService>();
+            if (gds.LoadGameData(gs.repoFact, gs.settings) == null)
+                SeedGameData(gs, gds, game);
+            gs.data = gds.GetGameData(gs.fact, gs.repoFact, gs.settings);
             return gs;
+        }
+
+        /// <summary>
+        /// A new data folder holds no game data. The server then does the editor's part once: it
+        /// stores the game's seed (seed/<game>.txt beside the program, the editor's input written
+        /// by DomainSerializer), lets the game's data service build the rest from it as in the
+        /// editor, and stores the result.
+        /// </summary>
+        public static void SeedGameData(GameState gs, IGameDataService gds, string game)
+        {
+            string seed = Path.Combine(AppContext.BaseDirectory, "seed", (string.IsNullOrEmpty(game) ? "Base" : game) + ".txt");
+            if (!File.Exists(seed))
+                return;
+            gds.SaveGameData(new DomainSerializer().DeserializeObject(File.ReadAllText(seed)) as GameData, gs.repoFact, gs.settings);
+            GameData built = gds.LoadGameData(gs.repoFact, gs.settings);
+            if (built == null)
+                return;
+            gds.SetupAfterLoad(built, gs.fact, gs.settings, gs.repoFact, true);
+            built.Id = gds.GameDataId;
+            gds.SaveGameData(built, gs.repoFact, gs.settings);
+            gds.RefreshGameData(gs.fact, gs.repoFact, gs.settings);
         }
 
         /// <summary>

@@ -13,37 +13,10 @@ using Server;
 using Services;
 using Services.ClientServer;
 using Xunit;
+using static Tests.ServerFixture;
 
 namespace Tests
 {
-    /// <summary>
-    /// One server state (base services, file store in a temp folder) with its query page, and
-    /// the client's services on their own store; each test signs up its own users.
-    /// </summary>
-    public class ServerFixture : IDisposable
-    {
-        public readonly string Folder = Path.Combine(Path.GetTempPath(), "ServerTests" + Guid.NewGuid().ToString("N"));
-        public readonly GameState Client;
-        public readonly GameState Server;
-        public readonly QueryPage Page;
-
-        public ServerFixture()
-        {
-            GameSettings settings = new GameSettings();
-            settings.Add(LocalRepositoryFactory.DataFolderSetting, Path.Combine(Folder, "client"));
-            Client = new GameState() { settings = settings, fact = new ObjectFactory(), repoFact = new LocalRepositoryFactory(settings) };
-            new SetupService().SetupGame(Client.fact, Client.repoFact, settings, "", "Dev");
-            // the server last: CommandService's command table is shared
-            Server = Program.SetupGameState("", Path.Combine(Folder, "server"));
-            Page = new QueryPage(Server);
-        }
-
-        public void Dispose()
-        {
-            Directory.Delete(Folder, true);
-        }
-    }
-
     public class ServerTests : IClassFixture<ServerFixture>
     {
         readonly ServerFixture f;
@@ -54,117 +27,57 @@ namespace Tests
             f = fixture;
         }
 
-        GameState NewClient()
-        {
-            return new GameState() { fact = f.Client.fact, repoFact = f.Client.repoFact, settings = f.Client.settings };
-        }
-
-        static Command Comm(string name, params string[] keyVals)
-        {
-            Command comm = new Command() { Name = name };
-            for (int i = 0; i + 1 < keyVals.Length; i += 2)
-                comm.SetVar(keyVals[i], keyVals[i + 1]);
-            return comm;
-        }
-
-        static Command SignUp(string name, string email = null)
-        {
-            return Comm("SignUp", "networkid", name, "name", name, "password", "secret123", "email", email ?? name + "@example.com");
-        }
-
-        /// <summary>
-        /// What ClientCommandService puts first in every request.
-        /// </summary>
-        static Command UserInfo(GameState client)
-        {
-            return Comm(QueryPage.UserInfoCommand, "sessionid", client.user?.SessionId ?? "", "userid", client.user?.Id ?? "", "version", "");
-        }
-
-        /// <summary>
-        /// Sends the commands through the query page as the client does and hands the results to
-        /// the client's result handlers.
-        /// </summary>
-        IList<Result> Send(GameState client, params Command[] comms)
-        {
-            List<Command> list = new List<Command>() { UserInfo(client) };
-            list.AddRange(comms);
-            IList<Result> results = ser.DeserializeResultsFromWebServer(f.Page.HandleData(ser.SerializeCommandsForWebServer(list)));
-            foreach (Result r in results)
-                client.fact.GetInstance<ResultHandlerService>().HandleResult(client, r);
-            return results;
-        }
-
-        GameState SignedUp(string name)
-        {
-            GameState client = NewClient();
-            Send(client, SignUp(name));
-            Assert.NotNull(client.user);
-            return client;
-        }
-
-        User ServerUser(GameState client)
-        {
-            return f.Server.fact.GetInstance<IUserService>().Load(client.user.Id, f.Server.repoFact);
-        }
-
-        static bool WaitFor(Func<bool> done)
-        {
-            for (int i = 0; i < 100 && !done(); i++)
-                Thread.Sleep(50);
-            return done();
-        }
-
         [Fact]
         public void SignUpRefusesABlankEmailAndSignsUpWithOne()
         {
-            GameState client = NewClient();
-            Result refused = Send(client, SignUp("amy", "")).Single();
+            GameState client = f.NewClient();
+            Result refused = f.Send(client, SignUp("amy", "")).Single();
             Assert.Equal(("SignUp", "Email cannot be blank"), (refused.Name, refused.Msg));
             Assert.Null(client.user);
 
-            Assert.True(Send(client, SignUp("amy")).Single().Ok);
+            Assert.True(f.Send(client, SignUp("amy")).Single().Ok);
             Assert.Equal("amy", client.user.Name);
-            Assert.Equal(client.user.SessionId, ServerUser(client).SessionId);
+            Assert.Equal(client.user.SessionId, f.ServerUser(client).SessionId);
         }
 
         [Fact]
         public void LoginChecksThePasswordAndOnlyTheNewSessionPings()
         {
-            GameState old = SignedUp("ben");
-            GameState client = NewClient();
-            Assert.Equal("Incorrect password", Send(client, Comm("Login", "networkid", "ben", "password", "wrong123")).Single().Msg);
+            GameState old = f.SignedUp("ben");
+            GameState client = f.NewClient();
+            Assert.Equal("Incorrect password", f.Send(client, Comm("Login", "networkid", "ben", "password", "wrong123")).Single().Msg);
             Assert.Null(client.user);
 
-            Send(client, Comm("Login", "networkid", "ben", "password", "secret123"));
+            f.Send(client, Comm("Login", "networkid", "ben", "password", "secret123"));
             Assert.Equal(old.user.Id, client.user.Id);
-            Result ping = Send(client, Comm("Ping")).Single();
+            Result ping = f.Send(client, Comm("Ping")).Single();
             Assert.Equal(("Ping", true), (ping.Name, ping.Ok));
-            Assert.Equal("Expired session", Send(old, Comm("Ping")).Single().Msg);
+            Assert.Equal("Expired session", f.Send(old, Comm("Ping")).Single().Msg);
         }
 
         [Fact]
         public void SetDeviceTokenIsSavedWithTheUser()
         {
-            GameState client = SignedUp("cat");
-            Assert.True(Send(client, Comm("SetDeviceToken", "devicetoken", "tok1", "platform", "iOS")).Single().Ok);
-            Assert.Equal("tok1", ServerUser(client).iOSDeviceToken);
+            GameState client = f.SignedUp("cat");
+            Assert.True(f.Send(client, Comm("SetDeviceToken", "devicetoken", "tok1", "platform", "iOS")).Single().Ok);
+            Assert.Equal("tok1", f.ServerUser(client).iOSDeviceToken);
         }
 
         [Fact]
         public void RedeemCodeOfAnUnknownCodeShowsAMessage()
         {
-            Result r = Send(SignedUp("dan"), Comm("RedeemCode", "code", "NOSUCHCODE")).Single();
+            Result r = f.Send(f.SignedUp("dan"), Comm("RedeemCode", "code", "NOSUCHCODE")).Single();
             Assert.Equal(("ShowOverlayMessage", "This is not a valid redeem code."), (r.Name, r.Msg));
         }
 
         [Fact]
         public void ForgotPasswordSetsAResetForAKnownEmailOnly()
         {
-            GameState eve = SignedUp("eve");
-            GameState client = NewClient();
-            Assert.Equal("No user was found with this information", Send(client, Comm("ForgotPassword", "id", "nobody@example.com")).Single().Msg);
+            GameState eve = f.SignedUp("eve");
+            GameState client = f.NewClient();
+            Assert.Equal("No user was found with this information", f.Send(client, Comm("ForgotPassword", "id", "nobody@example.com")).Single().Msg);
 
-            Result r = Send(client, Comm("ForgotPassword", "id", "eve@example.com")).Single();
+            Result r = f.Send(client, Comm("ForgotPassword", "id", "eve@example.com")).Single();
             Assert.Equal(("ForgotPassword", true, "Email sent"), (r.Name, r.Ok, r.Msg));
             Assert.NotEmpty(f.Server.repoFact.Find<IUserStub>().Load(eve.user.Id).PasswordReset);
         }
@@ -172,8 +85,8 @@ namespace Tests
         [Fact]
         public void LoginFacebookIsRefusedAndMakesNoAccount()
         {
-            GameState client = NewClient();
-            Result r = Send(client, Comm("LoginFacebook", "networkid", "fb1", "networkname", "Facebook", "name", "fbuser", "password", "secret123", "email", "fb@example.com")).Single();
+            GameState client = f.NewClient();
+            Result r = f.Send(client, Comm("LoginFacebook", "networkid", "fb1", "networkname", "Facebook", "name", "fbuser", "password", "secret123", "email", "fb@example.com")).Single();
             Assert.Equal(("Login", "Facebook sign-in is not available on this server"), (r.Name, r.Msg));
             Assert.Null(client.user);
             Assert.Null(f.Server.fact.GetInstance<AccountService>().LoadById(f.Server, HashUtils.GenUserId("Facebook", "fb1")));
@@ -182,32 +95,32 @@ namespace Tests
         [Fact]
         public void CreateCharMakesTheCurrentCharacterThatLoadCharDataGivesBack()
         {
-            GameState client = SignedUp("fay");
-            Send(client, Comm("CreateChar", "name", "Hero"));
+            GameState client = f.SignedUp("fay");
+            f.Send(client, Comm("CreateChar", "name", "Hero"));
             Assert.Equal("Hero", client.ch.Name);
             // the user is saved after the commands, with the new character current
-            Assert.Equal(client.ch.Id, ServerUser(client).Chars.CurrId);
+            Assert.Equal(client.ch.Id, f.ServerUser(client).Chars.CurrId);
 
-            GameState again = NewClient();
+            GameState again = f.NewClient();
             again.user = client.user;
-            Assert.True(Send(again, Comm("LoadCharData")).Single().Ok);
+            Assert.True(f.Send(again, Comm("LoadCharData")).Single().Ok);
             Assert.Equal((client.ch.Id, "Hero"), (again.ch.Id, again.ch.Name));
         }
 
         [Fact]
         public void LoadFullUserGivesTheStoredDatabaseUser()
         {
-            GameState client = SignedUp("gus");
+            GameState client = f.SignedUp("gus");
             f.Server.repoFact.Find<DataUser>().Save(new DataUser() { Id = 7, Name = "gus" });
-            DataUserFull full = Assert.IsType<DataUserFull>(Send(client, Comm("LoadFullUser", "userid", "7")).Single().Data);
+            DataUserFull full = Assert.IsType<DataUserFull>(f.Send(client, Comm("LoadFullUser", "userid", "7")).Single().Data);
             Assert.Equal("gus", full.Data.Name);
         }
 
         [Fact]
         public void LoadGameDataNeedsNoUser()
         {
-            GameState client = NewClient();
-            Assert.True(Send(client, Comm("LoadGameData")).Single().Ok);
+            GameState client = f.NewClient();
+            Assert.True(f.Send(client, Comm("LoadGameData")).Single().Ok);
             Assert.Equal("GameData", client.data.Id);
         }
 
@@ -218,7 +131,7 @@ namespace Tests
             Assert.Equal(("OnError", "Bad request"), (bad.Name, bad.Msg));
 
             // the base game service gives no result here; an empty reply would be a failed download
-            string reply = f.Page.HandleData(ser.SerializeCommandsForWebServer(new List<Command>() { UserInfo(SignedUp("ida")), Comm("UpdateCurrentGames") }));
+            string reply = f.Page.HandleData(ser.SerializeCommandsForWebServer(new List<Command>() { UserInfo(f.SignedUp("ida")), Comm("UpdateCurrentGames") }));
             Assert.NotEmpty(reply);
             Assert.Empty(ser.DeserializeResultsFromWebServer(reply));
         }
@@ -234,7 +147,7 @@ namespace Tests
             server.Start(port);
             try
             {
-                string data = ser.SerializeCommandsForWebServer(new List<Command>() { UserInfo(NewClient()), SignUp("hal") });
+                string data = ser.SerializeCommandsForWebServer(new List<Command>() { UserInfo(f.NewClient()), SignUp("hal") });
                 using (HttpClient http = new HttpClient() { Timeout = TimeSpan.FromSeconds(20) })
                 {
                     string reply = http.GetStringAsync("http://127.0.0.1:" + port + ClientCommandService.QueryServerClientURLSuffix + "?Data=" + data).Result;

@@ -63,7 +63,7 @@ namespace Client
                 {
                     if (room != null)
                         room.Shutdown();
-                    room = JoinRoom(gs, realtime.Substring(0, colon), port, comm.Keys.Count > 0 ? comm.Keys[0] : "");
+                    room = JoinRoom(gs, realtime.Substring(0, colon), port, comm);
                     continue;
                 }
                 if (realtime != "" && comm.Name == "room")
@@ -157,9 +157,12 @@ namespace Client
 
         /// <summary>
         /// Joins as the current character (else the user), in the room named, or its own room.
+        /// The connect string also carries the world and zone that LoadWorldAndZone loaded (an
+        /// Rpg zone room is set up from them) and the key=value pairs typed after the room id.
         /// </summary>
-        static CommandResultClient JoinRoom(GameState gs, string host, int port, string roomId)
+        static CommandResultClient JoinRoom(GameState gs, string host, int port, Command join)
         {
+            string roomId = join.Keys.Count > 0 && join.GetVar(join.Keys[0]) == "" ? join.Keys[0] : "";
             string clientId = gs.ch != null ? gs.ch.Id : gs.user != null ? gs.user.Id : "";
             if (string.IsNullOrEmpty(clientId))
             {
@@ -167,6 +170,11 @@ namespace Client
                 return null;
             }
             string connect = "clientid=" + Uri.EscapeDataString(clientId) + "&roomid=" + Uri.EscapeDataString(roomId);
+            if (gs.world != null && gs.zone != null)
+                connect += "&worldid=" + gs.world.Id + "&zoneid=" + gs.zone.Id;
+            foreach (string key in join.Keys)
+                if (key != roomId)
+                    connect += "&" + key + "=" + Uri.EscapeDataString(join.GetVar(key));
             CommandResultClient client = new CommandResultClient();
             client.StartCommandResponse(host, port, clientId, connect,
                 (c, results) => Print(results, "room< "));

@@ -84,6 +84,9 @@ namespace Server
             if (gs.user != null)
             {
                 gs.fact.GetInstance<ICharacterService>().LoadMyCharacter(gs);
+                // the commands other users queued for this one (IQueueService) run first, each alone
+                foreach (Command queued in gs.fact.GetInstance<IQueueService>().GetMessages(gs.user.Id, 100))
+                    gs.fact.GetInstance<CommandService>().ProcessCommands(gs, new List<Command>() { queued });
                 gs.fact.GetInstance<CommandService>().ProcessCommands(gs, comms);
                 gs.fact.GetInstance<IGameStateService>().SaveUserData(gs);
             }

@@ -64,6 +64,7 @@ namespace Domain
         {
             rand = new MyRandom();
             dispatcher = new Dispatcher();
+            rs = new ResultSet();
         }
 
         /// <summary>

@@ -61,6 +61,9 @@ namespace Services {
 			MonetizationItem mItem = gs.data.Get<MonetizationItem>(mId);
 			if (mItem == null) return new Result("Monetization item not found", false);
 
+			// On the server a purchase is granted only on a receipt the verify host confirms.
+			if (gs.IsServer) return ConfirmPurchaseComm(gs, comm);
+
 			// First add monetization amount
 			bool monetizationAdded = AddMonetizationAmount(gs, mId, 1, "Restore", mItem.ProductId, gs.user.Id, mItem.Id.ToString());
 
@@ -78,6 +81,9 @@ namespace Services {
 			int mId = comm.GetInt("monetizationitemid");
 			MonetizationItem mItem = gs.data.Get<MonetizationItem>(mId);
 			if (mItem == null) return new Result("Monetization item not found", false);
+
+			// On the server a purchase is granted only on a receipt the verify host confirms.
+			if (gs.IsServer) return ConfirmPurchaseComm(gs, comm);
 
 			int quantity = 1;
 			string transactionId = comm.GetVar("transactionid");

@@ -48,6 +48,7 @@ namespace Services
             fact.Inject<LocalRepositoryService>(new LocalRepositoryService());
             fact.Inject<MapService>(new MapService());
             fact.Inject<MatchmakingService>(new MatchmakingService());
+            fact.Inject<MessageService>(new ServerMessageService());
             fact.Inject<IMonetizationService>(new BaseMonetizationService());
             fact.Inject<NewGameService>(new NewGameService());
             fact.Inject<INotificationService>(new ClientNotificationService());

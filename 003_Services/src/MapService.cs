@@ -264,7 +264,7 @@ namespace Services {
 
             m.DeleteTile (t);
             StorageService st = gs.fact.GetInstance< StorageService >();
-            st.IncrementItemQuantity (gs.ch, t.TileTypeId, 1);
+            st.IncrementTileQuantity (gs.ch, t.TileTypeId, 1);
 
             return new Result { Ok = true, Data = st.GetTileById(gs.ch, t.TileTypeId) };
         }

@@ -64,7 +64,7 @@ namespace Services
 			req.RequestState = GameRequestStates.Open;
 			req.RequestType = GameRequestType.Matchmaking;
 			if (string.IsNullOrEmpty(req.Id))
-				req.Id = HashUtils.NewGuid();
+				req.Id = gameId;
 			gs.ch.Requests.Add(req);
 			
 			// send command to client to add GameRequest

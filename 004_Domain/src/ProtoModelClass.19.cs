@@ -721,8 +721,8 @@ public sealed partial class ProtoModelClass : global::ProtoBuf.Meta.TypeModel {
     }
     
     /// <summary>
-    /// Reads CombinatGame. Terrain fields are appended to any array already on obj, in arrival
-    /// order, instead of replacing it.
+    /// Reads CombinatGame. The Terrain read replaces the array the constructor set (protobuf-net's
+    /// OverwriteList), since the wire carries the whole board.
     /// </summary>
     private static global::Domain.Combinat.CombinatGame Read(global::Domain.Combinat.CombinatGame obj, global::ProtoBuf.ProtoReader reader) {
         int num;
@@ -742,7 +742,7 @@ public sealed partial class ProtoModelClass : global::ProtoBuf.Meta.TypeModel {
                         global::ProtoBuf.ProtoReader.NoteObject(result, reader);
                         obj = result;
                     }
-                    int[] oldValue = obj.Terrain;
+                    int[] oldValue = null;
                     scg::List<int> newValue = new scg::List<int>();
                     // Both encodings are accepted. One is packed, a single length-delimited block
                     // of varints; the other is unpacked, one header per element as written above.
@@ -762,12 +762,10 @@ public sealed partial class ProtoModelClass : global::ProtoBuf.Meta.TypeModel {
                             newValue.Add(reader.ReadInt32());
                         } while(reader.TryReadFieldHeader(fieldNumber));
                     }
-                    // Worked example: an existing Terrain [5, 6] plus three incoming values [1, 2,
-                    // 3] gives a 5-element array [5, 6, 1, 2, 3]. The old values come first.
+                    // The constructor's cells are not kept: 64 cells on the wire give 64, not 128.
                     int oldLength = oldValue == null ? 0 : oldValue.Length;
                     // A new array is always allocated, so the earlier array object is never
-                    // changed. Every separate run of field 1001, for example one split by field
-                    // 1002, adds to the end again.
+                    // changed.
                     int[] combined = new int[oldLength + newValue.Count];
                     if (oldLength != 0) oldValue.CopyTo(combined, 0);
                     newValue.CopyTo(combined, oldLength);

@@ -220,7 +220,7 @@ public sealed partial class ProtoModelClass : TypeModel {
 				case 501:
 				if(instance == null) ProtoReader.NoteObject(instance = new Domain.Combinat.CombinatTeam(), source);
 					{
-						Domain.Combinat.CombinatPiece[] NextPieces = instance.NextPieces;
+						Domain.Combinat.CombinatPiece[] NextPieces = null;
 						System.Collections.Generic.List<Domain.Combinat.CombinatPiece> list = new System.Collections.Generic.List<Domain.Combinat.CombinatPiece>();
 						fieldNumber = source.FieldNumber;
 						do {
@@ -231,16 +231,14 @@ public sealed partial class ProtoModelClass : TypeModel {
 							ProtoReader.EndSubItem(token, source);
 							list.Add(item);
 						} while(source.TryReadFieldHeader(fieldNumber));
-						// Arrays are never extended in place. A new array holds the old elements
-						// followed by the newly read ones. With 2 existing and 3 read, the result
-						// has length 5, old at indices 0–1 and new at 2–4.
+						// The read replaces the slots the constructor set (protobuf-net's
+						// OverwriteList), since the wire carries every queued piece: 3 read give
+						// 3 slots, not 6.
 						int num = ((NextPieces != null) ? NextPieces.Length : 0);
 						Domain.Combinat.CombinatPiece[] array = new Domain.Combinat.CombinatPiece[num + list.Count];
 						if(num != 0) {
 							NextPieces.CopyTo(array, 0);
 						}
-						// When the field repeats non-adjacently, this case runs again and appends
-						// again, so every occurrence accumulates.
 						list.CopyTo(array, num);
 						instance.NextPieces = array;
 					}
@@ -248,7 +246,7 @@ public sealed partial class ProtoModelClass : TypeModel {
 				case 502:
 				if(instance == null) ProtoReader.NoteObject(instance = new Domain.Combinat.CombinatTeam(), source);
 					{
-						Domain.Combinat.CombinatPiece[] PrevNextPieces = instance.PrevNextPieces;
+						Domain.Combinat.CombinatPiece[] PrevNextPieces = null;
 						System.Collections.Generic.List<Domain.Combinat.CombinatPiece> list = new System.Collections.Generic.List<Domain.Combinat.CombinatPiece>();
 						fieldNumber = source.FieldNumber;
 						do {

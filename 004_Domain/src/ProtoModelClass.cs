@@ -507,6 +507,9 @@ public sealed partial class ProtoModelClass : TypeModel
             case AchievementTypes.Assets:
                 ProtoWriter.WriteInt32((Int32)3, dest);
                 break;
+            case AchievementTypes.Score:
+                ProtoWriter.WriteInt32((Int32)4, dest);
+                break;
             default:
                 // Any value outside the four named members, such as a cast integer or a new
                 // member, fails serialization instead of writing an unknown number.
@@ -532,6 +535,8 @@ public sealed partial class ProtoModelClass : TypeModel
                 return AchievementTypes.Accomplishment;
             case (Int32)3:
                 return AchievementTypes.Assets;
+            case (Int32)4:
+                return AchievementTypes.Score;
             default:
                 source.ThrowEnumException(typeof(AchievementTypes), num);
                 break;
@@ -607,6 +612,9 @@ public sealed partial class ProtoModelClass : TypeModel
                 break;
             case AchievementTypes.Assets:
                 ProtoWriter.WriteInt32((Int32)3, dest);
+                break;
+            case AchievementTypes.Score:
+                ProtoWriter.WriteInt32((Int32)4, dest);
                 break;
             default:
                 // An undefined DataType aborts the write partway through the message.
@@ -729,6 +737,9 @@ public sealed partial class ProtoModelClass : TypeModel
                                 break;
                             case (Int32)3:
                                 _value = AchievementTypes.Assets;
+                                break;
+                            case (Int32)4:
+                                _value = AchievementTypes.Score;
                                 break;
                             default:
                                 // An unknown category number fails the whole AchievementType read.

@@ -19,6 +19,13 @@ namespace Common
     {
         static readonly ProtoModelClass Model = new ProtoModelClass();
 
+        /// <summary>
+        /// The model cannot write a member typed by an interface that holds an object (e.g.
+        /// MoveToZoneData.ch, an IMonster): such Data goes as DomainSerializer text
+        /// (SerializationUtils.SerializeCompress64), its type name marked with this.
+        /// </summary>
+        public const string TextDataMark = "text:";
+
         // client -> query server
         public string SerializeCommandsForWebServer(IList<Command> comms)
         {
@@ -140,8 +147,14 @@ namespace Common
                     restore.Add(() => { obj.Data = data; obj._DataString = dataString; obj._DataType = dataType; });
                     if (data != null)
                     {
-                        obj._DataString = Convert.ToBase64String(ToBytes(data));
-                        obj._DataType = data.GetType().FullName;
+                        byte[] bytes = TryToBytes(data);
+                        if (bytes != null)
+                        {
+                            obj._DataString = Convert.ToBase64String(bytes);
+                            obj._DataType = data.GetType().FullName;
+                        }
+                        else
+                            PackText(obj, data);
                         obj.Data = null;
                     }
 
@@ -153,7 +166,25 @@ namespace Common
                         comm.Vals = vals.ConvertAll(v => v ?? "");
                     }
                 }
-                return ToText(ToBytes(root));
+                try
+                {
+                    return ToText(ToBytes(root));
+                }
+                catch (InvalidOperationException)
+                {
+                    // a typed result whose ExtraData the model cannot write: it goes as text Data
+                    foreach (T item in items)
+                    {
+                        Result res = item as Result;
+                        object extra = res == null ? null : res.GetExtraData();
+                        if (extra == null || TryToBytes(extra) != null)
+                            continue;
+                        restore.Add(() => res.SetExtraData(extra));
+                        PackText(res, extra);
+                        res.SetExtraData(null);
+                    }
+                    return ToText(ToBytes(root));
+                }
             }
             finally
             {
@@ -200,6 +231,13 @@ namespace Common
         {
             if (obj == null || obj._DataType == null)
                 return;
+            if (obj._DataType.StartsWith(TextDataMark))
+            {
+                obj.Data = SerializationUtils.DecompressDeserialize64(obj._DataString);
+                obj._DataString = null;
+                obj._DataType = null;
+                return;
+            }
             Type t = FindType(obj._DataType);
             if (t == null)
                 throw new InvalidOperationException("CommandResultSerializer: unknown data type " + obj._DataType);
@@ -209,6 +247,27 @@ namespace Common
             }
             obj._DataString = null;
             obj._DataType = null;
+        }
+
+        /// <summary>
+        /// The model's bytes of obj; null when the model cannot write it.
+        /// </summary>
+        static byte[] TryToBytes(object obj)
+        {
+            try
+            {
+                return ToBytes(obj);
+            }
+            catch (InvalidOperationException)
+            {
+                return null;
+            }
+        }
+
+        static void PackText(IDataObject obj, object data)
+        {
+            obj._DataString = SerializationUtils.SerializeCompress64(data);
+            obj._DataType = TextDataMark + data.GetType().FullName;
         }
 
         static byte[] ToBytes(object obj)

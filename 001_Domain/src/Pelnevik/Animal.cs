@@ -10,6 +10,8 @@ namespace Domain.Pelnevik
     {
 
         public const int MaxEnergy = 100;
+        public const int FORSTUD = AnimalFlags.IsStud;
+        public const int INTHEWILD = AnimalFlags.InTheWild;
 
         public Animal()
         {

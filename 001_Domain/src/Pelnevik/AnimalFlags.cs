@@ -11,5 +11,7 @@ namespace Domain.Pelnevik
 		public const int CompletedAction = 8;
 		public const int EnteredEvent = 16;
 		public const int WildCaught = 32;
+		public const int InTheWild = 64;
+		public const int PubliclyViewable = 128;
 	}
 }

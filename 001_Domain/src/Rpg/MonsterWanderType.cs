@@ -13,6 +13,7 @@ namespace Domain.Rpg
 		public const int StayNearSpawn = 1;
 		public const int Stationary = 2;
 		public const int MyRandom = 3;
+		public const int ExploreDoesNotWander = 4;
 
 
         public int Id { get; set; }

@@ -353,6 +353,17 @@ namespace Services.ClientServer
         }
 
         /// <summary>
+        /// The room manager's cleanup of shut-down clients goes through RemoveDisconnectedClients
+        /// too, so the other clients hear RemovePlayerFromZone for every departure.
+        /// </summary>
+        public override void CleanupIdleClients()
+        {
+            IList<Domain.Result> results = new List<Domain.Result>();
+            RemoveDisconnectedClients(gameState, results);
+            BroadcastResults(results);
+        }
+
+        /// <summary>
         /// Removal runs after the loop over clients, so the client collection is not changed while
         /// it is being enumerated.
         /// </summary>

@@ -129,6 +129,9 @@ namespace Services.Pelnevik
                 return false;
             }
             IRepository<Domain.Pelnevik.Animal> repo = gs.repoFact.Find<Domain.Pelnevik.Animal>();
+            // A new animal gets its row id here; ids up to WildFatherId stand for the special parents.
+            if (animal.Id < 1 && repo is IQueryRepository<Domain.Pelnevik.Animal>)
+                animal.Id = ((IQueryRepository<Domain.Pelnevik.Animal>)repo).CreateNewRowId(animal, AnimalBreedingService.WildFatherId);
             return  repo.Save(animal, "");
             
         }

@@ -45,7 +45,7 @@ namespace Services.Pelnevik
         }
 
         /// <summary>
-        /// Entries are saved as given. Unlike bets, no row id is assigned here.
+        /// Like bets, a new entry gets its row id before saving.
         /// </summary>
         public bool SaveEventEntry(GameState gs, EventEntry entry)
         {
@@ -53,6 +53,8 @@ namespace Services.Pelnevik
                 return false;
             IRepository<EventEntry> repo = gs.repoFact.Find<EventEntry>();
             if (repo == null) return false;
+            if (entry.Id < 1 && repo is IQueryRepository<EventEntry>)
+                entry.Id = ((IQueryRepository<EventEntry>)repo).CreateNewRowId(entry, 0);
             return repo.Save(entry, "");
         }
 
@@ -185,6 +187,8 @@ namespace Services.Pelnevik
             }
             IRepository<Event> repo = gs.repoFact.Find<Event>();
             if (repo == null) return false;
+            if (ev.Id < 1 && repo is IQueryRepository<Event>)
+                ev.Id = ((IQueryRepository<Event>)repo).CreateNewRowId(ev, 0);
             return repo.Save(ev, "");
         }
 

@@ -24,7 +24,7 @@ namespace Services.Pelnevik
             // Ids below 1 count as unassigned.
             if ( user.DatabaseId < 1 ) // This user doesn't have a database id
             {
-                user.DatabaseId = (int)userRepo.CreateNewRowId(dataUser);
+                user.DatabaseId = (int)userRepo.CreateNewRowId(dataUser, RetirementOwnerId);
 
                 dataUser = new PelnevikDataUser();
             }
@@ -72,7 +72,7 @@ namespace Services.Pelnevik
             int speciesId = 1;
             int breedId = 68;
 
-            Animal horse = animalBreedingService.CreateNewAnimal(gs, gs.user.DatabaseId, gs.user.DatabaseId, speciesId, breedId, newGen, RetirementOwnerId, 4);
+            Animal horse = animalBreedingService.CreateNewAnimal(gs, gs.user.DatabaseId, gs.user.DatabaseId, speciesId, breedId, newGen, RetirementOwnerId, 4, "");
 
             if (horse != null)
             {

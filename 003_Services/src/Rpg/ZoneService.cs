@@ -244,7 +244,9 @@ namespace Services.Rpg
 			int zoneId = mtz.ZoneId;
 			string entrance = mtz.entrance;
 
-			BaseWorldMonster wm = new BaseWorldMonster() { DataObject = mtz.ch };
+			// The player's gen data carries its place for the copies the room hands to other
+			// clients (CopyExistingMoveToZoneData needs it).
+			BaseWorldMonster wm = new BaseWorldMonster() { DataObject = mtz.ch, GenData = new MonsterGenData() { Id = mtz.ch.Id } };
 			StubWorldObject wmObj = new StubWorldObject();
 			wm.WorldObject = wmObj;
 

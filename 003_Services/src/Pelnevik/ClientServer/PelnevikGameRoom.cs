@@ -23,6 +23,12 @@ namespace Services.Pelnevik.ClientServer
       var ch = base.InnerLoadClient(clientId, currState, args);
       if (currState == null || currState.fact == null)
       {
+        // No caller's state: the player's own animals come from the store.
+        var own = FindPlayer(clientId);
+        if (own != null && own.user != null && own.fullAnimals == null)
+        {
+          own.fullAnimals = PelnevikCharacterService.LoadFullAnimals(own, own.user.DatabaseId);
+        }
         return ch;
       }
       var pl = FindPlayer(clientId);
@@ -35,6 +41,19 @@ namespace Services.Pelnevik.ClientServer
         pl.visitingAnimals = currState.visitingAnimals;
       }
       return ch;
+    }
+
+    /// <summary>
+    /// The zone's animals are added while the room sets up, so the room's state names this room
+    /// first: the monster service puts each new monster into gs.room.
+    /// </summary>
+    public override void SetupRoom(GameState gs, IDictionary<string, string> args)
+    {
+      if (gs != null && gs.room == null)
+      {
+        gs.room = this;
+      }
+      base.SetupRoom(gs, args);
     }
 
     protected override void CopyExtraGameStateData(GameState start, GameState end)

@@ -32,6 +32,10 @@ namespace Services.Pelnevik
 
             IQueryRepository<PelnevikGuildAnimal> repo = gs.repoFact.Find<PelnevikGuildAnimal>() as IQueryRepository<PelnevikGuildAnimal>;
 
+            // A new link gets its row id first, as SaveGuildObject does; otherwise every link is row 0.
+            if (animal.Id < 1)
+                animal.Id = repo.CreateNewRowId(animal, 0);
+
             return repo.Save(animal);
         }
 

@@ -73,6 +73,8 @@ namespace Services.Rpg
             SetupWorldItem(gs, idata);
             if (idata.Wi == null) { return; }
             idata.Wi.DataObject = idata.Item;
+            // The art url worked out on create goes on the world item, which Destroy reads.
+            idata.Wi.ArtUrl = idata.ArtUrl;
             // The rotation argument is a random value between 0 and 2π, and the rotation stored in
             // Iwd is not used here.
             this.SetInitialState(gs, idata.Wi, idata.Iwd.X, idata.Iwd.Z, (float)(rand.NextDouble()*Math.PI*2));

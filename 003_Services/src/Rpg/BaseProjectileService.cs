@@ -95,6 +95,8 @@ namespace Services.Rpg {
 	        }
 	        SetupWorldProjectile(gs, pdata);
 	        if (pdata.Wp == null) return;
+	        // The data object is the service's projectile type P, as the monster service makes its M.
+	        if (pdata.Wp.DataObject == null) pdata.Wp.DataObject = new P();
 	        pdata.Wp.ArtUrl = pdata.ArtUrl;
 	        AfterCreateArt(gs, pdata);
         }

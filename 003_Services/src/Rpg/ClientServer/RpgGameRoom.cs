@@ -114,9 +114,9 @@ public class RpgGameRoom<U, C, G> : SpecificGameRoom<U, C, G>, IRpgGameRoom
 		if (statUpdates.Count > 0)
 		{
 			Result combined = this.CombineStatUpdates(statUpdates);
-			// CombineStatUpdates always returns a Result, but its Data is never set in the shown
-			// code, so this check decides whether the combined stats are sent.
-			if (combined != null && combined.Data != null)
+			// CombineStatUpdates puts the stats in Msg (read there by UpdateManyMonsterStatsHandler),
+			// and only when there are any.
+			if (combined != null && combined.Msg != null)
 			{
 				newResults.Add(combined);
 			}

@@ -202,9 +202,23 @@ namespace Client
         {
             foreach (Result r in results)
             {
-                string data = r.Data == null ? "" : r.Data is string ? " data=" + r.Data : " data=" + r.Data.GetType().Name;
+                string data = r.Data == null ? "" : r.Data is string ? " data=" + r.Data : " data=" + r.Data.GetType().Name + DataId(r.Data);
                 Print(prefix + r.Name + " ok=" + r.Ok + " msg=" + r.Msg + data);
             }
+        }
+
+        /// <summary>
+        /// The id that a later typed line names (projectileid, itemid): that of a projectile, of
+        /// an item, or of the item placed in the world.
+        /// </summary>
+        static string DataId(object data)
+        {
+            Domain.Rpg.ProjectileGenData pd = data as Domain.Rpg.ProjectileGenData;
+            if (pd != null)
+                return " " + pd.Id;
+            Domain.Rpg.ItemWorldGenData iw = data as Domain.Rpg.ItemWorldGenData;
+            Domain.Rpg.Item item = iw != null ? iw.OldItem : data as Domain.Rpg.Item;
+            return item != null ? " " + item.Id : "";
         }
 
         static void Print(string txt)

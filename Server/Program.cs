@@ -21,7 +21,7 @@ namespace Server
     /// </summary>
     public static class Program
     {
-        public const string Usage = "usage: Server [--game <GamePrefix>] [--http <port>] [--realtime <port>] [--data <folder>]";
+        public const string Usage = "usage: Server [--game <GamePrefix>] [--http <port>] [--realtime <port>] [--data <folder>] [--worldsim <seconds>]";
 
         public static int Main(string[] args)
         {
@@ -29,6 +29,7 @@ namespace Server
             string data = LocalRepositoryFactory.DefaultDataFolder;
             int httpPort = 8081;
             int realtimePort = 8082;
+            int worldSimSeconds = WorldSimSeconds;
             for (int i = 0; i < args.Length; i++)
             {
                 string val = i + 1 < args.Length ? args[i + 1] : null;
@@ -37,6 +38,7 @@ namespace Server
                 else if (args[i] == "--data") data = val;
                 else if (args[i] == "--http") ok = ok && int.TryParse(val, out httpPort);
                 else if (args[i] == "--realtime") ok = ok && int.TryParse(val, out realtimePort);
+                else if (args[i] == "--worldsim") ok = ok && int.TryParse(val, out worldSimSeconds);
                 else ok = false;
                 if (!ok)
                 {
@@ -63,6 +65,10 @@ namespace Server
             realtime.Start(gs);
             Console.WriteLine("realtime: 127.0.0.1:" + realtime.Port);
 
+            Timer worldSim = StartWorldSim(gs, worldSimSeconds);
+            if (worldSim != null)
+                Console.WriteLine("world simulation: every " + worldSimSeconds + " s");
+
             ManualResetEvent stop = new ManualResetEvent(false);
             Console.CancelKeyPress += (s, e) => { e.Cancel = true; stop.Set(); };
             stop.WaitOne();
@@ -70,6 +76,8 @@ namespace Server
             Console.WriteLine("stopping");
             query.Stop();
             realtime.Shutdown();
+            if (worldSim != null)
+                worldSim.Dispose();
             return 0;
         }
 
@@ -90,6 +98,10 @@ namespace Server
             new SetupService().SetupGame(gs.fact, gs.repoFact, gs.settings);
             // the server's shop grants what is bought (the client's only records the purchase)
             gs.fact.Inject<IShopService>(new ServerShopService());
+            // the server's world sim log puts each action in the world simulation's queue, also
+            // those of the command AddWorldSimAction (the client's hands them back to the server)
+            if (gs.fact.GetInstance<IWorldSimLogService>() != null)
+                gs.fact.Inject<IWorldSimLogService>(new Services.Rpg.ServerWorldSimLogService());
             gs.fact.GetInstance<CommandService>().SetupServerCommands(gs.fact, true);
             // Apple's receipt hosts are never asked: both point at the local stand-in, which
             // answers every receipt "not paid".
@@ -126,6 +138,43 @@ namespace Server
                 if (world != null)
                     worlds.SaveWorld(gen, world);
             }
+        }
+
+        /// <summary>
+        /// Seconds between two steps of the world simulation (--worldsim).
+        /// </summary>
+        public const int WorldSimSeconds = 60;
+
+        /// <summary>
+        /// The world simulation of an Rpg game (WorldSimService.ExecuteWorldSimTick: the queued
+        /// actions, then creatures, plants and factions of every world, then saved), which nothing
+        /// in the code calls: the server runs it every minute (--worldsim seconds) on a state of its
+        /// own, one step at a time. Null (not started) for a game without it or seconds below 1.
+        /// </summary>
+        public static Timer StartWorldSim(GameState gs, int seconds)
+        {
+            Services.Rpg.WorldSimService service = gs.fact.GetInstance<Services.Rpg.WorldSimService>();
+            if (service == null || !(gs.data is RpgGameData) || seconds < 1)
+                return null;
+            WorldSimGameState sim = new WorldSimGameState() { IsServer = true, fact = gs.fact, repoFact = gs.repoFact, settings = gs.settings, data = gs.data };
+            object step = new object();
+            return new Timer(_ =>
+            {
+                if (!Monitor.TryEnter(step))
+                    return;
+                try
+                {
+                    service.ExecuteWorldSimTick(sim);
+                }
+                catch (Exception e)
+                {
+                    LocalTrace.TraceException(e, "Server.WorldSim");
+                }
+                finally
+                {
+                    Monitor.Exit(step);
+                }
+            }, null, seconds * 1000, seconds * 1000);
         }
 
         /// <summary>

@@ -43,7 +43,6 @@ namespace Client
             GameState.GS = gs;
             gs.dispatcher.Add(GameEvents.Log, (g, e) => { Print("log: " + e.Get(GameEvents.Log)); return null; });
             gs.dispatcher.Add(GameEvents.Message, (g, e) => { Print("message: " + e.Get(GameEvents.Message)); return null; });
-            ClientCommandService ccs = gs.fact.GetInstance<ClientCommandService>();
 
             CommandResultClient room = null;
             Print("client for " + gs.settings.Find("GamePrefix") + " on " + opts["server"] + ": type CommandName key=value ..."
@@ -79,20 +78,29 @@ namespace Client
                 }
 
                 Print("> " + line);
-                www.ClearWaiting();
-                ccs.GetData(gs, comm);
-                if (www.Waiting < 1 && !ccs.HaveCommands())
-                {
-                    Print("(not sent: no user signed in)");
-                    continue;
-                }
-                if (!WaitForReplies(ccs, www, ReplySeconds))
-                    Print("(no reply within " + ReplySeconds + " s)");
+                HandleLine(gs, www, comm);
             }
 
             if (room != null)
                 room.Shutdown();
             return 0;
+        }
+
+        /// <summary>
+        /// A typed line for the query page: sent through ClientCommandService; waits for the replies.
+        /// </summary>
+        public static void HandleLine(GameState gs, HttpWWW www, Command comm)
+        {
+            ClientCommandService ccs = gs.fact.GetInstance<ClientCommandService>();
+            www.ClearWaiting();
+            ccs.GetData(gs, comm);
+            if (www.Waiting < 1 && !ccs.HaveCommands())
+            {
+                Print("(not sent: no user signed in)");
+                return;
+            }
+            if (!WaitForReplies(ccs, www, ReplySeconds))
+                Print("(no reply within " + ReplySeconds + " s)");
         }
 
         /// <summary>

@@ -39,7 +39,7 @@ namespace Client
 
             HttpWWW www = new HttpWWW();
             www.Handled = PrintResults;
-            GameState gs = Setup(Find(opts, "game", "Rpg"), opts["server"], Find(opts, "data", "data/client"), www);
+            GameState gs = Setup(Find(opts, "game", ""), opts["server"], Find(opts, "data", "data/client"), www);
             GameState.GS = gs;
             gs.dispatcher.Add(GameEvents.Log, (g, e) => { Print("log: " + e.Get(GameEvents.Log)); return null; });
             gs.dispatcher.Add(GameEvents.Message, (g, e) => { Print("message: " + e.Get(GameEvents.Message)); return null; });
@@ -91,6 +91,12 @@ namespace Client
         /// </summary>
         public static void HandleLine(GameState gs, HttpWWW www, Command comm)
         {
+            string refused = comm.Name == "BuyShopItem" ? ShopScreen.Refusal(gs, comm) : null;
+            if (refused != null)
+            {
+                Print("(not sent: " + refused + ")");
+                return;
+            }
             ClientCommandService ccs = gs.fact.GetInstance<ClientCommandService>();
             www.ClearWaiting();
             ccs.GetData(gs, comm);
@@ -101,6 +107,8 @@ namespace Client
             }
             if (!WaitForReplies(ccs, www, ReplySeconds))
                 Print("(no reply within " + ReplySeconds + " s)");
+            if (comm.Name == "BuyShopItem")
+                ShopScreen.Bought(gs);
         }
 
         /// <summary>

@@ -98,6 +98,8 @@ namespace Server
             new SetupService().SetupGame(gs.fact, gs.repoFact, gs.settings);
             // the server's shop grants what is bought (the client's only records the purchase)
             gs.fact.Inject<IShopService>(new ServerShopService());
+            // the server's log records each entry, also those the clients send (AddLog, AddPlayerActionLog)
+            gs.fact.Inject<ILogService>(new ServerLogService());
             // the server's world sim log puts each action in the world simulation's queue, also
             // those of the command AddWorldSimAction (the client's hands them back to the server)
             if (gs.fact.GetInstance<IWorldSimLogService>() != null)

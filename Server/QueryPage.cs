@@ -72,14 +72,6 @@ namespace Server
             if (nonUser != null)
                 return nonUser;
 
-            foreach (Command comm in comms)
-            {
-                // Facebook sign-in can't be checked here, so it is refused, in the form of
-                // BaseUserService's login failures, which the client shows.
-                if (comm.Name == "LoginFacebook")
-                    return new List<Result>() { new Result("Facebook sign-in is not available on this server", false) { Ok = true, Name = "Login" } };
-            }
-
             gs.user = us.GetOrCreateUser(gs, sessionId, userId, comms);
             if (gs.user != null)
             {

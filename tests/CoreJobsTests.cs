@@ -1,8 +1,13 @@
 using System.Collections.Generic;
+using System.IO;
 using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using Client;
 using Common;
 using Common.Repo;
 using Domain;
+using Server;
 using Services;
 using Xunit;
 using static Tests.ServerFixture;
@@ -173,6 +178,7 @@ namespace Tests
             Assert.Equal("You can only decline requests you've received", f.Send(ann, Comm("DeclineGameRequest", "gameid", "dg1")).Single().Msg);
 
             f.Send(bob, Comm("DeclineGameRequest", "gameid", "dg1"));
+            Assert.Empty(bob.ch.Requests);
             Assert.Empty(ServerChar(bob).Requests);
             Assert.Equal(new[] { "OnDeclineGameRequest", "Ping" }, Names(f.Send(ann, Comm("Ping"))));
             Assert.Empty(ann.ch.Requests);
@@ -187,6 +193,7 @@ namespace Tests
             f.Send(bob, Comm("Ping"));
 
             f.Send(ann, Comm("DeleteGameRequest", "gameid", "xg1"));
+            Assert.Empty(ann.ch.Requests);
             Assert.Empty(ServerChar(ann).Requests);
             Assert.Equal(new[] { "OnDeleteGameRequest", "Ping" }, Names(f.Send(bob, Comm("Ping"))));
             Assert.Empty(bob.ch.Requests);
@@ -308,6 +315,39 @@ namespace Tests
             Character ch = ServerChar(ann);
             Assert.Equal(1000, Money(ch));
             Assert.True(ch.Tiles == null || ch.Tiles.Count == 0);
+        }
+
+        [Fact]
+        public void ATypedBuyShopItemChargesTheClientsStoredCharacterAsTheServersOrIsNotSent()
+        {
+            TcpListener probe = new TcpListener(IPAddress.Loopback, 0);
+            probe.Start();
+            int port = ((IPEndPoint)probe.LocalEndpoint).Port;
+            probe.Stop();
+            QueryServer server = new QueryServer(f.Page);
+            server.Start(port);
+            try
+            {
+                HttpWWW www = new HttpWWW();
+                int replies = 0;
+                www.Handled = (g, rs) => replies++;
+                GameState gs = Client.Program.Setup("", "http://127.0.0.1:" + port, Path.Combine(f.Folder, "typed"), www);
+                // the client's setup took over the shared command table
+                f.Server.fact.GetInstance<CommandService>().SetupServerCommands(f.Server.fact, true);
+                foreach (string line in new[] { "SignUp networkid=ts_ann name=ts_ann email=ts_ann@example.com password=secret123", "CreateChar", "LoadGameData", "BuyShopItem shopitemid=1 quantity=1" })
+                    Client.Program.HandleLine(gs, www, Client.Program.ParseCommand(line));
+                Character stored = gs.fact.GetInstance<ICharacterService>().Load(gs.ch.Id, gs.repoFact), ch = ServerChar(gs);
+                Assert.Equal((900, 900), (Money(stored), Money(ch)));
+                Assert.Equal((1, 1), (stored.Tiles.Single().Quantity, ch.Tiles.Single().Quantity));
+
+                int sent = replies;
+                Client.Program.HandleLine(gs, www, Client.Program.ParseCommand("BuyShopItem shopitemid=1 quantity=10"));
+                Assert.Equal((sent, 900), (replies, Money(gs.ch)));
+            }
+            finally
+            {
+                server.Stop();
+            }
         }
 
         [Fact]

@@ -83,13 +83,26 @@ namespace Tests
         }
 
         [Fact]
-        public void LoginFacebookIsRefusedAndMakesNoAccount()
+        public void LoginFacebookSignsUpThenLogsInAndRefusesAnInvalidEmail()
         {
-            GameState client = f.NewClient();
-            Result r = f.Send(client, Comm("LoginFacebook", "networkid", "fb1", "networkname", "Facebook", "name", "fbuser", "password", "secret123", "email", "fb@example.com")).Single();
-            Assert.Equal(("Login", "Facebook sign-in is not available on this server"), (r.Name, r.Msg));
-            Assert.Null(client.user);
-            Assert.Null(f.Server.fact.GetInstance<AccountService>().LoadById(f.Server, HashUtils.GenUserId("Facebook", "fb1")));
+            Command fb = Comm("LoginFacebook", "networkid", "fb1", "networkname", "Facebook", "name", "fbuser", "password", "secret123", "email", "fb@example.com");
+            GameState first = f.NewClient(), again = f.NewClient(), bad = f.NewClient();
+            f.Send(first, fb);
+            Assert.Equal(HashUtils.GenUserId("Facebook", "fb1"), first.user.Id);
+            f.Send(again, fb);
+            Assert.Equal(first.user.Id, again.user.Id);
+
+            Result refused = f.Send(bad, Comm("LoginFacebook", "networkid", "fb2", "networkname", "Facebook", "name", "fbbad", "password", "secret123", "email", "nomail")).First();
+            Assert.Equal(("SignUp", "This doesn't look like a valid email."), (refused.Name, refused.Msg));
+            Assert.Null(bad.user);
+        }
+
+        [Fact]
+        public void CreateCharWithoutANameNamesTheCharacterAfterTheUser()
+        {
+            GameState client = f.SignedUp("ivy");
+            f.Send(client, Comm("CreateChar"));
+            Assert.Equal("ivy", client.ch.Name);
         }
 
         [Fact]

@@ -303,8 +303,7 @@ namespace Services
         {
             if (gs == null || gs.fact == null || gs.ch == null || gs.data == null) return false;
 
-            // Overwrites the name set earlier even when the command has no name.
-            if (comm != null)
+            if (comm != null && !String.IsNullOrEmpty(comm.GetVar("name")))
                 gs.ch.Name = comm.GetVar("name");
 
             // give him money so he can buy things

@@ -277,7 +277,7 @@ namespace Services
 				queueServe.AddMessage(c, req.SenderId);
 			}
 			
-			return new Result { Ok = true };
+			return new Result { Ok = true, Data = req };
 		}
 		
 		public Result OnDeclineGameRequestComm(GameState gs, Command comm)
@@ -340,7 +340,7 @@ namespace Services
 				}
 			}
 
-			return new Result { Ok = true };
+			return new Result { Ok = true, Data = req };
 		}
 		
 		public Result OnDeleteGameRequestComm(GameState gs, Command comm)

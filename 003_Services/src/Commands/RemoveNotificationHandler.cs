@@ -15,8 +15,7 @@ namespace Services.Commands
 		{
 			// Uses gs, gs.fact and gs.ch without null checks, so all three must be set.
 			IScreenService ss = gs.fact.GetInstance <IScreenService>();
-			// Any data makes the handler return false before any state changes.
-			if (res != null && res.Data != null)
+			if (res == null || res.Data == null)
 			{
 				return false; 
 				

@@ -93,6 +93,17 @@ namespace Client
         {
             ClientCommandService ccs = gs.fact.GetInstance<ClientCommandService>();
             www.ClearWaiting();
+            if (ComputerGame.Handles(gs, comm))
+            {
+                // printed whole, before the replies to what the client's code sends meanwhile
+                lock (PrintLock)
+                {
+                    Print(new List<Result>() { ComputerGame.Run(gs, comm) }, "< ");
+                    Print(ComputerGame.Describe(gs.game));
+                }
+                WaitForReplies(ccs, www, ReplySeconds);
+                return;
+            }
             ccs.GetData(gs, comm);
             if (www.Waiting < 1 && !ccs.HaveCommands())
             {

@@ -223,5 +223,26 @@ namespace Tests
             Assert.True(me.fact.GetInstance<BoardService>().AreAdjacent(g, placed[0].TargetX, placed[0].TargetY, 7, 7, false, g.GridType));
             Assert.Contains(g.CurrentPieces, p => p.TeamId == 1 && p.PieceType == CombinatPieceTypes.Army);
         }
+
+        /// <summary>
+        /// The Client's typed lines start and play a game against the computer on the client: a
+        /// placement, a refused move and passes, after which the computer has placed its pieces.
+        /// </summary>
+        [Fact]
+        public void TheClientsTypedLinesPlayAGameAgainstTheComputer()
+        {
+            GameState me = Player("line_alice");
+            Client.HttpWWW www = new Client.HttpWWW();
+            Client.Program.HandleLine(me, www, Client.Program.ParseCommand("OnClickNewGame button=ComputerButton1 matchdata=1"));
+            CombinatGame g = (CombinatGame)me.game;
+            foreach (string line in new[] { "PlacePiece pieceid=1 x=1 y=0", "MovePiece pieceid=1 x=5 y=5", "PassMove", "PassMove" })
+                Client.Program.HandleLine(me, www, Client.Program.ParseCommand(line + " gameid=" + g.Id));
+            Assert.Equal((1, 0, 1), (g.CurrentTurn, g.CurrentTeam, g.MovesRemaining));
+            Assert.Equal((1, 0), (g.GetPieceById(1).X, g.GetPieceById(1).Y));
+
+            Client.Program.HandleLine(me, www, Client.Program.ParseCommand("PassMove gameid=" + g.Id));
+            Assert.Equal((2, 0, true), (g.CurrentTurn, g.CurrentTeam, g.Teams[1].AIPlayer));
+            Assert.Contains(g.CurrentPieces, p => p.TeamId == 1 && p.Id != 8);
+        }
     }
 }

@@ -5,8 +5,10 @@ using System.Text.RegularExpressions;
 using System.Threading;
 using Common;
 using Domain;
+using Domain.Rpg;
 using Services;
 using Services.ClientServer;
+using Services.Rpg.ClientServer;
 
 namespace Client
 {
@@ -168,7 +170,7 @@ namespace Client
         /// The connect string also carries the world and zone that LoadWorldAndZone loaded (an
         /// Rpg zone room is set up from them) and the key=value pairs typed after the room id.
         /// </summary>
-        static CommandResultClient JoinRoom(GameState gs, string host, int port, Command join)
+        public static CommandResultClient JoinRoom(GameState gs, string host, int port, Command join)
         {
             string roomId = join.Keys.Count > 0 && join.GetVar(join.Keys[0]) == "" ? join.Keys[0] : "";
             string clientId = gs.ch != null ? gs.ch.Id : gs.user != null ? gs.user.Id : "";
@@ -179,17 +181,46 @@ namespace Client
             }
             string connect = "clientid=" + Uri.EscapeDataString(clientId) + "&roomid=" + Uri.EscapeDataString(roomId);
             if (gs.world != null && gs.zone != null)
+            {
                 connect += "&worldid=" + gs.world.Id + "&zoneid=" + gs.zone.Id;
+                // the zone's monsters, players, items and projectiles, as the room's results
+                // give them to the client's handlers
+                gs.room = new RpgGameRoom<RpgUser, RpgCharacter, RpgGame>();
+            }
             foreach (string key in join.Keys)
                 if (key != roomId)
                     connect += "&" + key + "=" + Uri.EscapeDataString(join.GetVar(key));
             CommandResultClient client = new CommandResultClient();
             client.StartCommandResponse(host, port, clientId, connect,
-                (c, results) => Print(results, "room< "));
+                (c, results) => HandleRoomResults(gs, results));
             Print("joining " + (roomId != "" ? roomId : "own room") + " at " + host + ":" + port + " as " + clientId
                 + (client.Connected() ? "" : ": not connected"));
             Thread.Sleep(500);
             return client;
+        }
+
+        /// <summary>
+        /// What the room sends goes to the client's result handlers, as the query page's results
+        /// do, and is printed; a handler that throws is logged and the rest still run.
+        /// </summary>
+        public static void HandleRoomResults(GameState gs, IList<Result> results)
+        {
+            lock (PrintLock)
+            {
+                ResultHandlerService handlers = gs.fact.GetInstance<ResultHandlerService>();
+                foreach (Result r in results)
+                {
+                    try
+                    {
+                        handlers.HandleResult(gs, r);
+                    }
+                    catch (Exception ex)
+                    {
+                        gs.Log("room result " + r.Name + ": " + ex);
+                    }
+                }
+                Print(results, "room< ");
+            }
         }
 
         static void PrintResults(GameState gs, IList<Result> results)
@@ -211,6 +242,8 @@ namespace Client
             foreach (Result r in results)
             {
                 string data = r.Data == null ? "" : r.Data is string ? " data=" + r.Data : " data=" + r.Data.GetType().Name + DataId(r.Data);
+                if (r.Data == null && r is StringResult)
+                    data = " data=" + r.GetExtraData();
                 Print(prefix + r.Name + " ok=" + r.Ok + " msg=" + r.Msg + data);
             }
         }

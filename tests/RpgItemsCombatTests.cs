@@ -160,7 +160,7 @@ namespace Tests
                 Assert.Empty(z.Room.Items);
 
                 z.Send(Comm("DeleteItem", "itemid", ore.Id));
-                z.Error("no such monster");
+                z.Error("no such item");
             }
         }
 
@@ -365,6 +365,39 @@ namespace Tests
                 Assert.Equal(2, z.Room.Items.Count);
                 Assert.False(z.Room.Monsters.ContainsKey(wolf));
             }
+        }
+
+        [Fact]
+        public void AKilledMonstersLootLandsWhereItFell()
+        {
+            using (InZone z = new InZone(f, "cloot", 4))
+            {
+                // the wolf farthest off the diagonal, so that X and Z swapped would miss
+                IWorldMonster wolf = z.Room.Monsters.Values.Where(m => m.DataObject is BaseMonster)
+                    .OrderByDescending(m => Math.Abs(((StubWorldObject)m.WorldObject).X - ((StubWorldObject)m.WorldObject).Z)).First();
+                StubWorldObject fell = (StubWorldObject)wolf.WorldObject;
+                z.Hit(z.Cast(), wolf.DataObject.Id);
+                z.Wait("UpdateManyMonsterStats", r => z.StatLine(r, wolf.DataObject.Id, StatType.Health, 10));
+                z.Hit(z.Cast(), wolf.DataObject.Id);
+
+                Assert.True(WaitFor(() => z.Got.Count(r => r.Name == "AddItem") == 2));
+                Assert.All(z.Got.Where(r => r.Name == "AddItem").Select(r => (ItemWorldGenData)r.Data),
+                    i => Assert.True(Math.Abs(i.X - fell.X) <= 4 && Math.Abs(i.Z - fell.Z) <= 4, i.X + " " + i.Z + " from " + fell.X + " " + fell.Z));
+            }
+        }
+
+        [Fact]
+        public void ASavedCharacterKeepsItsBagAndItsEquippedItemWhenLoaded()
+        {
+            RpgCharacter ch = new RpgCharacter() { Id = Guid.NewGuid().ToString("N") + "x1", Name = "Keeper" };
+            ch.MyItems._inventory.Add(new Item() { Id = "ore1", ItemTypeId = Ore, Quantity = 2 });
+            ch.MyItems._equip.Add(new EquippedItem() { EquipSlotId = WeaponSlot, Equipment = new Item() { Id = "sword1", ItemTypeId = Sword, Quantity = 1 } });
+            ICharacterService chars = f.Server.fact.GetInstance<ICharacterService>();
+            chars.Save(ch, f.Server.repoFact);
+
+            Inventory loaded = ((RpgCharacter)chars.Load(ch.Id, f.Server.repoFact)).MyItems;
+            Assert.Equal(("ore1", 2L), (loaded._inventory.Single().Id, loaded._inventory.Single().Quantity));
+            Assert.Equal((WeaponSlot, "sword1"), (loaded._equip.Single().EquipSlotId, loaded._equip.Single().Equipment.Id));
         }
 
         [Fact]

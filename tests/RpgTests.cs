@@ -233,6 +233,32 @@ namespace Tests
         }
 
         [Fact]
+        public void AClientLeavingTheRoomReachesTheOthersRemovePlayerFromZoneHandler()
+        {
+            GameState ann = Player("rha"), bob = Player("rhb");
+            f.Send(bob, Comm("LoadWorldAndZone", "worldid", "1", "zoneid", "2"));
+            ConcurrentQueue<Result> annGot = new ConcurrentQueue<Result>();
+            using (Realtime rt = new Realtime(f.Server))
+            {
+                CommandResultClient annRoom = rt.Join(ann, "Handled", 2, annGot);
+                CommandResultClient bobRoom = global::Client.Program.JoinRoom(bob, "127.0.0.1", rt.Server.Port, global::Client.Program.ParseCommand("join Handled"));
+                IRpgGameRoom seen = (IRpgGameRoom)bob.room;
+                try
+                {
+                    annRoom.SendCommands(new List<Command>() { Comm("AddPlayerToZone") });
+                    Assert.True(WaitFor(() => seen.Monsters.ContainsKey(ann.ch.Id)));
+
+                    annRoom.Shutdown();
+                    Assert.True(WaitFor(() => !seen.Monsters.ContainsKey(ann.ch.Id)));
+                }
+                finally
+                {
+                    bobRoom.Shutdown();
+                }
+            }
+        }
+
+        [Fact]
         public void ARoomForAZoneThatDoesNotExistFailsToSetUp()
         {
             GameState ann = Player("rnz");

@@ -15,8 +15,8 @@ namespace Domain.Rpg
         /// </summary>
         public int InventoryLimit { get; set; }
 
-        public IList<Item> _inventory;
-        public IList<EquippedItem> _equip;
+        public IList<Item> _inventory { get; set; }
+        public IList<EquippedItem> _equip { get; set; }
 
         public Inventory()
         {

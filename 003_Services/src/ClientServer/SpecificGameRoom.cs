@@ -364,8 +364,8 @@ namespace Services.ClientServer
         }
 
         /// <summary>
-        /// Removal runs after the loop over clients, so the client collection is not changed while
-        /// it is being enumerated.
+        /// Each shut-down client is saved, then removed, as OnRemove does. Removal runs after the
+        /// loop over clients, so the client collection is not changed while it is being enumerated.
         /// </summary>
         protected virtual void RemoveDisconnectedClients(GameState gs, IList<Domain.Result> results)
         {
@@ -382,8 +382,9 @@ namespace Services.ClientServer
             }
             foreach (var r in remove)
             {
+                SaveClient(r.ClientId);
                 RemoveClient(r.ClientId);
-                var res = new Result { Name = "RemovePlayerFromZone", Msg = r.ClientId };
+                var res = new Result { Name = "RemovePlayerFromZone", Msg = r.ClientId, Ok = true };
                 results.Add(res);
             }
         }

@@ -715,7 +715,7 @@ namespace Services.Rpg
 			var itemid = comm.GetVar ("itemid");
 			var wi = FindItem (gs, itemid);
 			if (wi == null) 
-                return new Result("no such monster",false);
+                return new Result("no such item",false);
             Destroy(gs, wi);
 			var res = new Result {Ok = true, Data = itemid};
 			return res;

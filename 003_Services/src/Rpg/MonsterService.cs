@@ -273,8 +273,8 @@ namespace Services.Rpg
                         iwgd.OldItem = item;
                         iwgd.Rot = 0;
                         iwgd.Seed = MonsterService.dice.Next();
-                        iwgd.X = mp.Z + MathUtils.FloatRange(-itemDropRange, itemDropRange, MonsterService.dice);
-                        iwgd.Z = mp.X + MathUtils.FloatRange(-itemDropRange, itemDropRange, MonsterService.dice);
+                        iwgd.X = mp.X + MathUtils.FloatRange(-itemDropRange, itemDropRange, MonsterService.dice);
+                        iwgd.Z = mp.Z + MathUtils.FloatRange(-itemDropRange, itemDropRange, MonsterService.dice);
                         igs.ServerAddItem(gs, iwgd);
 
                     }

@@ -20,6 +20,7 @@ namespace Services.Rpg
 			// is registered by its own type because the location monster code asks for
 			// FactionService directly.
 			fact.Inject<IGameDataService>(new RpgGameDataService<RpgGameData>());
+			fact.Inject<IGameStateService>(new RpgGameStateService());
 			// Rpg's own users and characters: its realtime rooms take an RpgUser and an RpgCharacter.
 			fact.Inject<IUserService>(new RpgUserService<RpgUser>());
 			fact.Inject<ICharacterService>(new RpgCharacterService<RpgCharacter, RpgCharacterStub>());

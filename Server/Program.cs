@@ -55,6 +55,10 @@ namespace Server
             else
                 Console.WriteLine("game: " + game + (specific != null ? " (" + specific.GetType().Name + ")" : " (no " + game + "SetupService in this build: base services)"));
             Console.WriteLine("data: " + Path.GetFullPath(data));
+            // the server's log (LocalTrace): what its services and the clients' AddLog record
+            System.Diagnostics.Trace.Listeners.Add(new System.Diagnostics.TextWriterTraceListener(Path.Combine(data, "server.log")));
+            System.Diagnostics.Trace.AutoFlush = true;
+            Console.WriteLine("log: " + Path.GetFullPath(Path.Combine(data, "server.log")));
             Console.WriteLine("purchase check: " + gs.settings.Find("iTunesVerifyPurchaseHost") + " (stand-in: not paid)");
 
             QueryServer query = new QueryServer(new QueryPage(gs));

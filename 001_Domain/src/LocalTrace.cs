@@ -49,19 +49,25 @@ namespace Domain
             {
                 if (args != null)
                 {
+                    txt = string.Format(txt, args);
                 }
+                System.Diagnostics.Trace.TraceInformation(txt);
             }
             else if (lev == ErrorLevel.Warning)
             {
                 if (args != null)
                 {
+                    txt = string.Format(txt, args);
                 }
+                System.Diagnostics.Trace.TraceWarning(txt);
             }
             else if (lev == ErrorLevel.Error)
             {
                 if (args != null)
                 {
+                    txt = string.Format(txt, args);
                 }
+                System.Diagnostics.Trace.TraceError(txt);
             }
         }
 
@@ -81,6 +87,7 @@ namespace Domain
                 {
                     msg += "\n\nInner: " + e.InnerException.Message + " --\n" + e.InnerException.StackTrace;
                 }
+                System.Diagnostics.Trace.TraceError(msg);
             }
             catch (Exception)
             { }

@@ -93,6 +93,7 @@ namespace Client
         {
             ClientCommandService ccs = gs.fact.GetInstance<ClientCommandService>();
             www.ClearWaiting();
+            ScreenData.Fill(gs, comm);
             ccs.GetData(gs, comm);
             if (www.Waiting < 1 && !ccs.HaveCommands())
             {
@@ -117,6 +118,7 @@ namespace Client
             // ClientCommandService sends to the setting "<Env>SiteUrl".
             settings.Add(settings.Find("Env") + "SiteUrl", serverUrl.TrimEnd('/'));
             gs.fact.Inject<IWWWFactory>(www);
+            gs.fact.Inject<IScreenService>(new ClientScreenService());
             return gs;
         }
 
@@ -199,7 +201,7 @@ namespace Client
                 if (results.Count < 1)
                     Print("< (no results)");
                 Print(results, "< ");
-                Print("  user: " + (gs.user == null ? "none" : gs.user.Id + " " + gs.user.Name + " " + gs.user.Email)
+                Print("  user: " + (gs.user == null ? "none" : gs.user.Id + " " + gs.user.Name + " " + gs.user.Email + (gs.user.DatabaseId != 0 ? " databaseid=" + gs.user.DatabaseId : ""))
                     + "; character: " + (gs.ch == null ? "none" : gs.ch.Id + " " + gs.ch.Name)
                     + "; game data: " + (gs.data == null ? "none" : gs.data.Id)
                     + "; game: " + (gs.game == null ? "none" : gs.game.Id));
@@ -216,8 +218,8 @@ namespace Client
         }
 
         /// <summary>
-        /// The id that a later typed line names (projectileid, itemid): that of a projectile, of
-        /// an item, or of the item placed in the world.
+        /// The id that a later typed line names (projectileid, itemid, animalid, guildid, eventid):
+        /// that of a projectile, of an item, of the item placed in the world, or ScreenData.Ids.
         /// </summary>
         static string DataId(object data)
         {
@@ -226,7 +228,7 @@ namespace Client
                 return " " + pd.Id;
             Domain.Rpg.ItemWorldGenData iw = data as Domain.Rpg.ItemWorldGenData;
             Domain.Rpg.Item item = iw != null ? iw.OldItem : data as Domain.Rpg.Item;
-            return item != null ? " " + item.Id : "";
+            return item != null ? " " + item.Id : ScreenData.Ids(data);
         }
 
         static void Print(string txt)

@@ -1,8 +1,12 @@
 using System.Collections.Generic;
+using System.IO;
 using System.Linq;
+using System.Net;
+using System.Net.Sockets;
 using Domain;
 using Domain.Guilds;
 using Domain.Pelnevik;
+using Services;
 using Services.Guilds;
 using Xunit;
 using static Tests.ServerFixture;
@@ -119,6 +123,56 @@ namespace Tests
         Animal Claim(GameState client)
         {
             return ((AnimalFull)Send(client, Comm("ClaimFreeAnimal")).Data).Data;
+        }
+
+        /// <summary>
+        /// A client as the Client program sets it up, signed up and with a character, after the
+        /// typed lines went through its line handling.
+        /// </summary>
+        GameState Typed(string url, string name, params string[] lines)
+        {
+            GameState client = global::Client.Program.Setup("Pelnevik", url, Path.Combine(f.Folder, "typed" + name), new global::Client.HttpWWW());
+            // the server's commands again: the command table is shared and the client's setup took it
+            f.Server.fact.GetInstance<CommandService>().SetupServerCommands(f.Server.fact, true);
+            Lines(client, "SignUp networkid=" + name + " name=" + name + " password=secret123 email=" + name + "@example.com", "CreateChar name=" + name);
+            Lines(client, lines);
+            return client;
+        }
+
+        static void Lines(GameState client, params string[] lines)
+        {
+            foreach (string line in lines)
+                global::Client.Program.HandleLine(client, (global::Client.HttpWWW)client.fact.GetInstance<IWWWFactory>(), global::Client.Program.ParseCommand(line));
+        }
+
+        [Fact]
+        public void TypedGuildLinesGoWithTheGuildTheApplicationAndTheShownGuildEdited()
+        {
+            TcpListener probe = new TcpListener(IPAddress.Loopback, 0);
+            probe.Start();
+            int port = ((IPEndPoint)probe.LocalEndpoint).Port;
+            probe.Stop();
+            global::Server.QueryServer server = new global::Server.QueryServer(f.Page);
+            server.Start(port);
+            try
+            {
+                string url = "http://127.0.0.1:" + port;
+                GameState ann = Typed(url, "gtya", "BuyShopItem shopitemid=2 quantity=1", "CreateGuild name=TypedClub guildtypeid=1");
+                IGuildDataService guilds = Guilds(f.Server);
+                long id = guilds.QueryGuilds(f.Server, new List<QueryParams>() { new QueryParams("Name", "TypedClub") }).Single().Id;
+                GameState bob = Typed(url, "gtyb", "ApplyToGuild guildid=" + id + " message=hi");
+                Lines(ann, "ShowGuild guildid=" + id, "SetGuildInfo guildid=" + id + " motd=welcome", "SetGuildTiers guildid=" + id + " tier=5 name=Treasurers flags=12");
+
+                FullGuild full = guilds.LoadFullGuild(f.Server, id);
+                Assert.Equal((ann.user.DatabaseId, "welcome"), (full.Data.OwnerId, full.Data.MessageOfTheDay));
+                Assert.Equal((bob.user.DatabaseId, "hi"), (full.Applications.Single().UserId, full.Applications.Single().Message));
+                GuildTier tier = full.Tiers.Single(t => t.Tier == 5);
+                Assert.Equal(("Treasurers", 12), (tier.Name, tier.Flags));
+            }
+            finally
+            {
+                server.Stop();
+            }
         }
 
         [Fact]

@@ -126,7 +126,7 @@ namespace Tests
         }
 
         /// <summary>
-        /// A client as the Client program sets it up, signed up and with a character, after the
+        /// A client as the Client program sets it up, signed up with a character and the game data, after the
         /// typed lines went through its line handling.
         /// </summary>
         GameState Typed(string url, string name, params string[] lines)
@@ -134,7 +134,7 @@ namespace Tests
             GameState client = global::Client.Program.Setup("Pelnevik", url, Path.Combine(f.Folder, "typed" + name), new global::Client.HttpWWW());
             // the server's commands again: the command table is shared and the client's setup took it
             f.Server.fact.GetInstance<CommandService>().SetupServerCommands(f.Server.fact, true);
-            Lines(client, "SignUp networkid=" + name + " name=" + name + " password=secret123 email=" + name + "@example.com", "CreateChar name=" + name);
+            Lines(client, "SignUp networkid=" + name + " name=" + name + " password=secret123 email=" + name + "@example.com", "CreateChar name=" + name, "LoadGameData");
             Lines(client, lines);
             return client;
         }

@@ -320,20 +320,14 @@ namespace Tests
         [Fact]
         public void ATypedBuyShopItemChargesTheClientsStoredCharacterAsTheServersOrIsNotSent()
         {
-            TcpListener probe = new TcpListener(IPAddress.Loopback, 0);
-            probe.Start();
-            int port = ((IPEndPoint)probe.LocalEndpoint).Port;
-            probe.Stop();
-            QueryServer server = new QueryServer(f.Page);
-            server.Start(port);
+            string url;
+            QueryServer server = f.Serve(out url);
             try
             {
                 HttpWWW www = new HttpWWW();
                 int replies = 0;
                 www.Handled = (g, rs) => replies++;
-                GameState gs = Client.Program.Setup("", "http://127.0.0.1:" + port, Path.Combine(f.Folder, "typed"), www);
-                // the client's setup took over the shared command table
-                f.Server.fact.GetInstance<CommandService>().SetupServerCommands(f.Server.fact, true);
+                GameState gs = f.TypingClient("", url, "ts_ann", www);
                 foreach (string line in new[] { "SignUp networkid=ts_ann name=ts_ann email=ts_ann@example.com password=secret123", "CreateChar", "LoadGameData", "BuyShopItem shopitemid=1 quantity=1" })
                     Client.Program.HandleLine(gs, www, Client.Program.ParseCommand(line));
                 Character stored = gs.fact.GetInstance<ICharacterService>().Load(gs.ch.Id, gs.repoFact), ch = ServerChar(gs);

@@ -131,9 +131,7 @@ namespace Tests
         /// </summary>
         GameState Typed(string url, string name, params string[] lines)
         {
-            GameState client = global::Client.Program.Setup("Pelnevik", url, Path.Combine(f.Folder, "typed" + name), new global::Client.HttpWWW());
-            // the server's commands again: the command table is shared and the client's setup took it
-            f.Server.fact.GetInstance<CommandService>().SetupServerCommands(f.Server.fact, true);
+            GameState client = f.TypingClient("Pelnevik", url, name, new global::Client.HttpWWW());
             Lines(client, "SignUp networkid=" + name + " name=" + name + " password=secret123 email=" + name + "@example.com", "CreateChar name=" + name, "LoadGameData");
             Lines(client, lines);
             return client;
@@ -148,15 +146,10 @@ namespace Tests
         [Fact]
         public void TypedGuildLinesGoWithTheGuildTheApplicationAndTheShownGuildEdited()
         {
-            TcpListener probe = new TcpListener(IPAddress.Loopback, 0);
-            probe.Start();
-            int port = ((IPEndPoint)probe.LocalEndpoint).Port;
-            probe.Stop();
-            global::Server.QueryServer server = new global::Server.QueryServer(f.Page);
-            server.Start(port);
+            string url;
+            global::Server.QueryServer server = f.Serve(out url);
             try
             {
-                string url = "http://127.0.0.1:" + port;
                 GameState ann = Typed(url, "gtya", "BuyShopItem shopitemid=2 quantity=1", "CreateGuild name=TypedClub guildtypeid=1");
                 IGuildDataService guilds = Guilds(f.Server);
                 long id = guilds.QueryGuilds(f.Server, new List<QueryParams>() { new QueryParams("Name", "TypedClub") }).Single().Id;

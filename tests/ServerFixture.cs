@@ -101,6 +101,32 @@ namespace Tests
             return Server.fact.GetInstance<IUserService>().Load(client.user.Id, Server.repoFact);
         }
 
+        /// <summary>
+        /// The query page over HTTP on a free loopback port, as the Server program serves it.
+        /// </summary>
+        public QueryServer Serve(out string url)
+        {
+            TcpListener probe = new TcpListener(IPAddress.Loopback, 0);
+            probe.Start();
+            int port = ((IPEndPoint)probe.LocalEndpoint).Port;
+            probe.Stop();
+            QueryServer server = new QueryServer(Page);
+            server.Start(port);
+            url = "http://127.0.0.1:" + port;
+            return server;
+        }
+
+        /// <summary>
+        /// A client as the Client program sets it up for the game, on its own folder, sending to url.
+        /// </summary>
+        public GameState TypingClient(string game, string url, string name, global::Client.HttpWWW www)
+        {
+            GameState client = global::Client.Program.Setup(game, url, Path.Combine(Folder, "typed" + name), www);
+            // the server's commands again: the command table is shared and the client's setup took it
+            Server.fact.GetInstance<CommandService>().SetupServerCommands(Server.fact, true);
+            return client;
+        }
+
         public static bool WaitFor(Func<bool> done)
         {
             for (int i = 0; i < 100 && !done(); i++)

@@ -152,18 +152,14 @@ namespace Tests
         [Fact]
         public void TheQueryServerAnswersASignUpOverHttp()
         {
-            TcpListener probe = new TcpListener(IPAddress.Loopback, 0);
-            probe.Start();
-            int port = ((IPEndPoint)probe.LocalEndpoint).Port;
-            probe.Stop();
-            QueryServer server = new QueryServer(f.Page);
-            server.Start(port);
+            string url;
+            QueryServer server = f.Serve(out url);
             try
             {
                 string data = ser.SerializeCommandsForWebServer(new List<Command>() { UserInfo(f.NewClient()), SignUp("hal") });
                 using (HttpClient http = new HttpClient() { Timeout = TimeSpan.FromSeconds(20) })
                 {
-                    string reply = http.GetStringAsync("http://127.0.0.1:" + port + ClientCommandService.QueryServerClientURLSuffix + "?Data=" + data).Result;
+                    string reply = http.GetStringAsync(url + ClientCommandService.QueryServerClientURLSuffix + "?Data=" + data).Result;
                     Result r = ser.DeserializeResultsFromWebServer(reply).Single();
                     Assert.Equal(("SignUp", "hal"), (r.Name, Assert.IsType<User>(r.Data).Name));
                 }

@@ -39,5 +39,35 @@ namespace Tests
                 if (Directory.Exists(folder)) Directory.Delete(folder, true);
             }
         }
+
+        [Fact]
+        public void TheAuctionRunsToItsEndAndEachWinnerGetsTheItemAtTheSecondPrice()
+        {
+            Auction auction = new Auction();
+            auction.Items.Add(new AuctionItem() { Id = 1, ItemId = 101 });
+            auction.Items.Add(new AuctionItem() { Id = 2, ItemId = 102 });
+            Bidder x = new Bidder() { Id = "x", Money = 100 };
+            x.Bids.Add(new AuctionBid() { AuctionItemId = 1, Amount = 30, Importance = 1 });
+            x.Bids.Add(new AuctionBid() { AuctionItemId = 2, Amount = 10, Importance = 2 });
+            Bidder y = new Bidder() { Id = "y", Money = 100 };
+            y.Bids.Add(new AuctionBid() { AuctionItemId = 1, Amount = 20, Importance = 1 });
+            auction.Bidders.Add(x);
+            auction.Bidders.Add(y);
+            MultiuserAuctionService service = new MultiuserAuctionService();
+
+            // y misses a bid, so nothing runs.
+            Assert.False(service.PerformAuctionStep(new GameState(), auction));
+            Assert.Equal(AuctionStatus.BeforeBid, auction.Items[0].Status);
+
+            y.Bids.Add(new AuctionBid() { AuctionItemId = 2, Amount = 15, Importance = 2 });
+            System.Threading.Tasks.Task<bool> step = System.Threading.Tasks.Task.Run(() => service.PerformAuctionStep(new GameState(), auction));
+            Assert.True(step.Wait(5000));
+            Assert.True(step.Result);
+            Assert.All(auction.Items, i => Assert.Equal(AuctionStatus.AfterBid, i.Status));
+            Assert.Equal(79, x.Money);
+            Assert.Equal(new List<int>() { 101 }, x.ItemIds);
+            Assert.Equal(89, y.Money);
+            Assert.Equal(new List<int>() { 102 }, y.ItemIds);
+        }
     }
 }

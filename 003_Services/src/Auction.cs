@@ -76,9 +76,11 @@ namespace Services {
         public string Id { get; set; }
         public int Money { get; set; }
         public IList<AuctionBid> Bids { get; set; }
+        public IList<int> ItemIds { get; set; }
 
         public Bidder() {
             Bids = new List<AuctionBid>();
+            ItemIds = new List<int>();
         }
 
         public AuctionBid GetBidByAuctionItemId(int itemId)

@@ -9,7 +9,7 @@ namespace Services
     {
         public void AddItem(Bidder bidder, int itemId)
         {
-
+            bidder.ItemIds.Add(itemId);
         }
 
         /// <summary>
@@ -118,8 +118,9 @@ namespace Services
             }
             if (noten) return false;       
 
-            // Each pass opens every bidder's top unsold item at once. The loop ends only when no
-            // item is BeforeBid, so any item nobody reaches would keep it spinning.
+            // Each pass opens every bidder's top unsold item at once; a sold item is marked
+            // AfterBid, so the next pass goes on to the bidders' next items. The loop ends when no
+            // item is BeforeBid.
             while (true)
             {
                 bool foundit = false;
@@ -236,6 +237,7 @@ namespace Services
                     }
                     if (winner != null && win != null)
                     {
+                        first.Status = AuctionStatus.AfterBid;
                         // A winner who cannot pay is still removed from winBids and still rotated,
                         // but gets no item and keeps their money.
                         if (winner.Money >= win.ActualBid)

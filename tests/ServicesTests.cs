@@ -68,6 +68,27 @@ namespace Tests
             Assert.Equal(new List<int>() { 101 }, x.ItemIds);
             Assert.Equal(89, y.Money);
             Assert.Equal(new List<int>() { 102 }, y.ItemIds);
+
+            // Nobody can pay for item 1: it closes unsold and item 2 is still sold.
+            auction = new Auction();
+            auction.Items.Add(new AuctionItem() { Id = 1, ItemId = 201 });
+            auction.Items.Add(new AuctionItem() { Id = 2, ItemId = 202 });
+            Bidder p = new Bidder() { Id = "p", Money = 15 };
+            p.Bids.Add(new AuctionBid() { AuctionItemId = 1, Amount = 40, Importance = 1 });
+            p.Bids.Add(new AuctionBid() { AuctionItemId = 2, Amount = 5, Importance = 2 });
+            Bidder q = new Bidder() { Id = "q", Money = 15 };
+            q.Bids.Add(new AuctionBid() { AuctionItemId = 1, Amount = 35, Importance = 1 });
+            q.Bids.Add(new AuctionBid() { AuctionItemId = 2, Amount = 8, Importance = 2 });
+            auction.Bidders.Add(p);
+            auction.Bidders.Add(q);
+            step = System.Threading.Tasks.Task.Run(() => service.PerformAuctionStep(new GameState(), auction));
+            Assert.True(step.Wait(5000));
+            Assert.True(step.Result);
+            Assert.All(auction.Items, i => Assert.Equal(AuctionStatus.AfterBid, i.Status));
+            Assert.Equal(15, p.Money);
+            Assert.Empty(p.ItemIds);
+            Assert.Equal(9, q.Money);
+            Assert.Equal(new List<int>() { 202 }, q.ItemIds);
         }
     }
 }

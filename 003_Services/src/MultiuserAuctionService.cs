@@ -118,9 +118,9 @@ namespace Services
             }
             if (noten) return false;       
 
-            // Each pass opens every bidder's top unsold item at once; a sold item is marked
-            // AfterBid, so the next pass goes on to the bidders' next items. The loop ends when no
-            // item is BeforeBid.
+            // Each pass opens every bidder's top open item at once; an item is marked AfterBid once
+            // its bidding is over, sold or not, so the next pass goes on to the bidders' next items.
+            // The loop ends when no item is BeforeBid.
             while (true)
             {
                 bool foundit = false;
@@ -182,7 +182,8 @@ namespace Services
                             biddersMatch.Add(bd);
                         }
                     }
-                    // With no current bidder the item stays DuringBid and is not queued again.
+                    // Sold or not (no current bidder, nobody able to pay), the item's bidding ends.
+                    first.Status = AuctionStatus.AfterBid;
                     if (biddersMatch.Count < 1) continue;
 
                     // the bidders are bidding
@@ -237,7 +238,6 @@ namespace Services
                     }
                     if (winner != null && win != null)
                     {
-                        first.Status = AuctionStatus.AfterBid;
                         // A winner who cannot pay is still removed from winBids and still rotated,
                         // but gets no item and keeps their money.
                         if (winner.Money >= win.ActualBid)

@@ -161,7 +161,8 @@ namespace Domain
             // The null check runs outside the lock, so two threads can both rebuild the cache. The
             // finished dictionary is assigned only at the end, so readers never see a half-built
             // cache.
-            if (_itemCache == null)
+            Dictionary<Type, Dictionary<int, IIndexedGameItem>> itemCache = _itemCache;
+            if (itemCache == null)
             {
                 lock (_itemCacheLock)
                 {
@@ -262,15 +263,16 @@ namespace Domain
                     }
 
                     _itemCache = cache;
+                    itemCache = cache;
                 }
             }
 
-            if (!_itemCache.ContainsKey(type))
+            if (!itemCache.ContainsKey(type))
             {
                 return null;
             }
 
-            Dictionary<int, IIndexedGameItem> typeDict = _itemCache[type];
+            Dictionary<int, IIndexedGameItem> typeDict = itemCache[type];
             if( !typeDict.ContainsKey(id))
             {
                 return null;

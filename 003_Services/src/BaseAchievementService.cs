@@ -175,7 +175,7 @@ namespace Services
             // but are needed on the app.  These achievemnts may not have 
             // a URL in their data.
             string url = achievementType.GetUrl(gs.settings);
-            if (string.IsNullOrEmpty(url)) return;
+            bool hasUrl = !string.IsNullOrEmpty(url);
 
             // Add the achievement
             CompletedAchievement completedAchievement = new CompletedAchievement();
@@ -183,7 +183,7 @@ namespace Services
             completedAchievements.Add(completedAchievement);
 
             // Post the achievement to the platform
-            PostAchievementActual(gs, achievementType.Id);
+            if (hasUrl) PostAchievementActual(gs, achievementType.Id);
 
 
             // Call the service on the server to add the achievement

@@ -1270,7 +1270,7 @@ namespace Services
             }
             BaseGameStub stubInProgress = null;
             IList<BaseGameStub> inProgress = gs.ch.CurrentGames;
-            for(int ind = 0; ind < inProgress.Count; ++ind)
+            for(int ind = 0; inProgress != null && ind < inProgress.Count; ++ind)
             {
                 if(inProgress[ind].Id == gameId)
                 {

@@ -177,14 +177,18 @@ namespace Services
             IList<BasePiece> list = new List<BasePiece>();
             if (gs == null || game == null || colors == 0) return list;
 
-            // Looks at most 20 steps out; empty or off-board squares are skipped, not treated as a
-            // stop.
+            // Looks at most 20 steps out; the first empty, off-board or differently coloured
+            // square ends the search.
             for (int d = 1; d <= 20; d++)
             {
                 BasePiece p = game.GetPieceAt(sx + dx * d, sy + dy * d);
                 if (p != null && HasColor(p, colors))
                 {
                     list.Add(p);
+                }
+                else
+                {
+                    break;
                 }
             }
             return list;
@@ -361,10 +365,10 @@ namespace Services
             int yLoc = -1;
             if (gs.game.GridType == BoardGridType.Rectangle || gs.game.GridType == BoardGridType.RectangleSpecial)
             {
-                xLoc = (int)(loc.X - gs.data.CellXStartPct * screenWidth + cellSize/2);
-                yLoc = (int)(loc.Y - (1 - gs.data.CellYStartPct) * screenHeight + cellSize/2);
+                xLoc = (int)(loc.X - gs.data.CellXStartPct * screenWidth);
+                yLoc = (int)((1 - gs.data.CellYStartPct) * screenHeight - loc.Y + 2 * cellSize);
                 // Casting to int rounds toward zero; moving negative values down by one cell makes
-                // points left of or above the grid map to negative indices instead of 0.
+                // points left of or below the grid map to negative indices instead of 0.
                 if (xLoc < 0) xLoc -= (int)cellSize;
                 if (yLoc < 0) yLoc -= (int)cellSize;
 

@@ -74,10 +74,11 @@ namespace Services
         public void HandleResults(GameState gs, IList<Result> results)
         {
             // Swapping in an empty list rather than null still lets TrySendCommands send the next
-            // batch, because it only waits while pending holds commands.
+            // batch, because it only waits while pending holds commands. A batch already in
+            // flight is kept.
             lock (PendingLock)
             {
-                pending = new List<Command>();
+                if (pending == null) pending = new List<Command>();
             }
 
             // Even with nothing to handle, the queue is still flushed so queued commands are not
@@ -392,6 +393,7 @@ namespace Services
             catch (Exception ex)
             {
                 gs.Log(ex.Message + "\n\n" + ex.StackTrace);
+                throw;
             }
             return true;
         }

@@ -132,7 +132,10 @@ namespace Services.ClientServer
             {
                 LocalTrace.TraceException(e, "BaseConnection.ReceiveCallback");
                 so.OnError();
-                so.BeginAsyncReceive();
+                if (so.socket == client)
+                {
+                    so.BeginAsyncReceive();
+                }
                 return;
             }
 
@@ -178,9 +181,12 @@ namespace Services.ClientServer
                         break;
                     }
                 } while ((++ii < MaxMessageCount) && (!string.IsNullOrEmpty(data)));
+                // maintain local buffer instance
+                so.readBuffer = new StringBuilder(data);
             }
             else
             {
+                so.Close();
                 so.OnError();
                 return;
             }              
@@ -269,6 +275,7 @@ namespace Services.ClientServer
                 catch (Exception e)
                 {
                     LocalTrace.TraceException(e, "BaseConnection.StartSend");
+                    CurrSendBuff = "";
                     OnError();
                 }
             }
@@ -312,6 +319,7 @@ namespace Services.ClientServer
                 catch (Exception e)
                 {
                     LocalTrace.TraceException(e, "BaseConnection.OnEndSend");
+                    conn.CurrSendBuff = "";
                     conn.OnError();
                     return;
                 }

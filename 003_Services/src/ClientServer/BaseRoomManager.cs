@@ -156,7 +156,7 @@ namespace Services.ClientServer
                     room = CreateRoom();
 
                     if (!room.Start(gs, roomId, args, this, clientFact))
-                        return room;
+                        return null;
 
                     int roomLoc = GetRoomIndex(roomId);
 

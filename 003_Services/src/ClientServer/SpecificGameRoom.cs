@@ -287,7 +287,7 @@ namespace Services.ClientServer
                 {
                     tempGs = FindPlayer(item.ClientId);
                     // tempGs may be null here if the client has no player entry.
-                    if (gs.user != null && gs.user.Id == item.ClientId)
+                    if (tempGs != null && gs.user != null && gs.user.Id == item.ClientId)
                     {
                         tempGs.user = gs.user;
                         tempGs.ch = gs.ch;

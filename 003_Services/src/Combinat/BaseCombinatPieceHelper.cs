@@ -109,8 +109,8 @@ namespace Services.Combinat
 						BasePiece p = game.GetPieceAt (loc.X, loc.Y);
 						
 						if (isFlying () || p == null) {
-							// A flyer may land on an occupied square only while it has moves left.
-							if (p == null || piece.MovesRemaining > 0) {
+							// A flyer may land on an enemy square only while it has moves left.
+							if (p == null || (piece.MovesRemaining > 0 && p.TeamId != piece.TeamId)) {
 								curOkMoves.Add (loc);
 							}
 

@@ -9,9 +9,10 @@ namespace Services.Combinat {
 		public override bool SetupNewCharacter(GameState gs, Command comm) {
 			if (gs == null)
 				return false;
-			// The base setup runs first; the result is true only if the state's character is a
-			// CombinatCharacter.
-			base.SetupNewCharacter (gs, comm);
+			// The base setup runs first; the result is true only if it succeeds and the state's
+			// character is a CombinatCharacter.
+			if (!base.SetupNewCharacter (gs, comm))
+				return false;
 			CombinatCharacter chc = gs.ch as CombinatCharacter;
 			if (chc == null)
 				return false;

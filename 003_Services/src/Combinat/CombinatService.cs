@@ -59,7 +59,7 @@ namespace Services.Combinat
 
             Domain.Combinat.CombinatBaseData gdata = GetBaseData(gs, game);
 
-            Domain.Combinat.CombinatAI tai = gs.data.Get<Domain.Combinat.CombinatAI>(piece.TeamId);
+            Domain.Combinat.CombinatAI tai = GetTeamAI(gs, game, piece.TeamId);
 
             piece.Redraw(gs);
 
@@ -200,7 +200,7 @@ namespace Services.Combinat
             // radius.
             if (takePiece != null && takePiece.TeamId != piece.TeamId)
             {
-                tkai = gs.data.Get<Domain.Combinat.CombinatAI>(takePiece.TeamId);
+                tkai = GetTeamAI(gs, game, takePiece.TeamId);
 
                 ICombinatPieceHelper takeHelper = GetHelper(gs, takePiece.PieceType) as ICombinatPieceHelper;
                 dmg = GetRetaliateDamage(takePiece, game, gs, helper.MoveType());
@@ -273,9 +273,10 @@ namespace Services.Combinat
                             upgradesEarned += gdata.RetaliateUpgradesPerLevel * piece.Level;
                         }
 
-                        if (tkai != null)
+                        Domain.Combinat.CombinatAI p2ai = GetTeamAI(gs, game, piece2.TeamId);
+                        if (p2ai != null)
                         {
-                            upgradesEarned += tkai.RetaliateUpgradesPerLevel * piece.Level;
+                            upgradesEarned += p2ai.RetaliateUpgradesPerLevel * piece.Level;
                         }
 
                         if (piece2.Level > 0)
@@ -804,7 +805,7 @@ namespace Services.Combinat
             // upgrades are added. Four pieces with 2 upgrades each and no bonus give 1 + 8 = 9.
             double upgradesEarned = combinePieces.Count - 3;
             Domain.Combinat.CombinatBaseData gdata = GetBaseData(gs, game);
-            Domain.Combinat.CombinatAI tai = gs.data.Get<Domain.Combinat.CombinatAI>(piece.TeamId);
+            Domain.Combinat.CombinatAI tai = GetTeamAI(gs, game, piece.TeamId);
 
             double bonusUpPerPiece = 0;
 

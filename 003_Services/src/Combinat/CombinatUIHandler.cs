@@ -755,9 +755,9 @@ namespace Services.Combinat
                 if (MovesBeingShown != null && MovesBeingShown.Count > 0)
                 {
                     BaseMove move2 = MovesBeingShown[0] as BaseMove;
-                    MovesBeingShown.RemoveAt(0);
-                    if (move2.MoveType == 7)
+                    if (move2 != null && move2.MoveType == 7)
                     {
+                        MovesBeingShown.RemoveAt(0);
                         nextMove = move;
                     }
                 }

@@ -42,12 +42,11 @@ namespace Services
                 if (obj == null)
                 {                   
                     Type tType = type.BaseType;
-                    do
+                    while (tType != null && obj == null)
                     {
                         obj = fact.GetInstanceByName(tType.Name);
                         tType = tType.BaseType;
                     }
-                    while (tType != null && obj == null);
                 }
                 if (obj == null) { continue; }
                 

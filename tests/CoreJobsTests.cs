@@ -273,7 +273,7 @@ namespace Tests
             f.Send(ann, Comm("AddCurrency", "currencytypeid", "2", "quantity", "50"));
             Assert.Equal(1050, Money(ServerChar(ann)));
 
-            Assert.True(f.Send(ann, Comm("AddCurrency", "currencytypeid", "2", "quantity", "-5000")).Single().Ok);
+            Assert.False(f.Send(ann, Comm("AddCurrency", "currencytypeid", "2", "quantity", "-5000")).Single().Ok);
             Assert.Equal(1050, Money(ServerChar(ann)));
         }
 

@@ -46,7 +46,7 @@ namespace Services {
 			}
 
 			bool added = AddCurrency(gs, ctype, quantity, 0, 0, 0, 0L, "Currency", false, showMessage, async, message);
-			return new Result() { Ok = true };
+			return new Result() { Ok = added };
 		}
 
 		public bool AddCurrency(GameState gs, int ctype, long quantity, int shopItemId, int etype, int ekey, long equantity, string action, bool isMonetized = false, bool showMessage = true, bool updateOnClient = true, String messageIn = "") {

@@ -17,8 +17,7 @@ namespace Services {
 			if(helper==null) {
 				return false;
 			}
-			helper.GiveReward(gs, entityKey, quantity, isMonetized);
-			return true;
+			return helper.GiveReward(gs, entityKey, quantity, isMonetized);
 		}
 
 		public object GetObject(GameState gs, int type, int entityKey) {

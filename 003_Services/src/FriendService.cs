@@ -92,6 +92,7 @@ namespace Services
                 InnerUpdateFriendsList(gs, networkIds);
             });
             thread.Start();
+            thread.Join();
         }
 
         public virtual void InnerUpdateFriendsList(GameState gs, IList<string> networkIds) {
@@ -124,7 +125,6 @@ namespace Services
             if(gs==null || gs.user==null || gs.fact==null || gs.repoFact==null || gs.settings==null ) return false;
             GetCurrentFriends(gs);
 
-            string socialNetwork = "";
             List<string> networkIds = new List<string>();// network ids from social network
             networkIds.Add(gs.user.NetworkId);
             string gamehelperId = gs.settings.Find("GameHelperId");
@@ -175,7 +175,7 @@ namespace Services
 
             // foreach, get associated sub
             foreach(string networkId in networkIds) {
-                string id = HashUtils.GenUserId(socialNetwork, networkId); // user here has network id
+                string id = HashUtils.GenUserId(gs.settings.Find("NetworkName"), networkId); // user here has network id
                 Friend friend = null;
                 foreach(Friend f in fl.Data) {// find associated friend
                     if(f.Id==id) {

@@ -193,6 +193,14 @@ namespace Tests
         }
 
         [Fact]
+        public void AWinAgainstTheComputerCountsAsAComputerWin()
+        {
+            GameState alice = Player("pve_alice");
+            IList<Result> got = f.Send(alice, Comm("PlayerFinishGame", "gameid", "g_pve", "winner", alice.user.Id, "gametype", ((int)GameRequestType.Computer).ToString()));
+            Assert.Contains(got, r => r.Name == "UpdateScore" && ((CharacterScore)r.Data).ScoreTypeId == 20);
+        }
+
+        [Fact]
         public void RemoveGameDeletesTheGameAndTellsTheOtherPlayer()
         {
             (GameState alice, GameState bob) = NewGame("g_remove");

@@ -517,10 +517,9 @@ namespace Services
 			AddBasicScore(data, 10, "Wins Online vs. Players", "pvpwins");
 			AddBasicScore(data, 11, "Losses Online vs.Players", "pvplosses");
 
-			// These reuse ids 10 and 11, so AddScoreIfNotExist keeps the pvp entries above and
-			// these two are not added.
-			AddBasicScore(data, 10, "Wins vs. the Computer", "pvewins");
-			AddBasicScore(data, 11, "Losses vs. the Computer", "pvelosses");
+			// These use ids 20 and 21, the ids that a finished game against the computer adds to.
+			AddBasicScore(data, 20, "Wins vs. the Computer", "pvewins");
+			AddBasicScore(data, 21, "Losses vs. the Computer", "pvelosses");
 
 			if (data.Skins == null)
 				data.Skins = new List<Skin>();

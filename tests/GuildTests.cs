@@ -214,8 +214,8 @@ namespace Tests
             GameState ann = Subscriber("gapa");
             long id = Found(ann, "Applied");
             GameState bob = Player("gapb");
-            // the answer comes as a message (not Ok)
-            Assert.Equal("Application sent", Apply(bob, id, "let me in").Msg);
+            Result sent = Apply(bob, id, "let me in");
+            Assert.Equal((true, "Application sent"), (sent.Ok, sent.Msg));
             Assert.Equal("Application updated", Apply(bob, id, "please").Msg);
             Assert.Equal((bob.user.DatabaseId, "please"), (Show(ann, id).Applications.Single().UserId, Show(ann, id).Applications.Single().Message));
         }
@@ -305,6 +305,7 @@ namespace Tests
             GuildTier lowest = Show(ann, id).Tiers.Single(t => t.Tier == 5);
             lowest.Name = "Treasurers";
             lowest.Flags = AllowDepositAndWithdraw;
+            Assert.Equal("You can't edit this guild's tiers.", Send(bob, WithData("SetGuildTiers", new List<GuildTier>() { lowest })).Msg);
             Assert.Equal("Guild tiers updated", Send(ann, WithData("SetGuildTiers", new List<GuildTier>() { lowest })).Msg);
             Assert.Equal("Treasurers", Show(ann, id).Tiers.Single(t => t.Tier == 5).Name);
             Assert.Equal("Money withdrawn", Act(bob, "WithdrawGuildMoney", id, "amount", "5").Msg);

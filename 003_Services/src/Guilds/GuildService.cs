@@ -184,6 +184,8 @@ namespace Services.Guilds
                 return new Result("No application found!", false);
             }
 
+            app.UserId = gs.user.DatabaseId;
+
             IList<GuildApplication> applist = gServ.GetGuildApplications(gs, app.GuildId);
             GuildApplication curapp = null;
 
@@ -207,7 +209,7 @@ namespace Services.Guilds
 
             if (gServ.SaveGuildApplication(gs, app))
             {
-                return new Result("Application " + (curapp!=null ? "updated" : "sent"), false);
+                return new Result("Application " + (curapp!=null ? "updated" : "sent"), true);
             }
             else
             {
@@ -590,6 +592,10 @@ namespace Services.Guilds
                 checkGldId = tier.GuildId;
 
                 var ctier = gServ.GetGuildTier(gs, tier.GuildId, tier.Tier);
+                if (ctier == null)
+                {
+                    return new Result("Tier was not found.", false);
+                }
                 if (ctier != null && ctier.Id != tier.Id)
                 {
                     tier.Id = ctier.Id;
@@ -597,6 +603,11 @@ namespace Services.Guilds
 
             }
 
+
+            if (!CanPerformAction(gs, gs.user.DatabaseId, checkGldId, (int)GuildActionsList.EditGuild))
+            {
+                return new Result("You can't edit this guild's tiers.", false);
+            }
 
             bool allSaved = true;
             //actual save

@@ -83,8 +83,8 @@ namespace Services
         private double GetValue(double x, double y)
         {
             //find noise values at corners and interpolate
-            int Xint = (int)x;
-            int Yint = (int)y;
+            int Xint = (int)Math.Floor(x);
+            int Yint = (int)Math.Floor(y);
             double Xfrac = x - Xint;
             double Yfrac = y - Yint;
 

@@ -116,7 +116,7 @@ namespace Tests
         {
             GameState client = WithCharacter("noted");
             Assert.All(f.Send(client, Comm("AddNotification", "notificationtypeid", "1", "actionid1", "2", "actionid2", "3", "amount", "5")), r => Assert.True(r.Ok));
-            f.Send(client, Comm("AddNotification", "notificationtypeid", "9"));
+            Assert.Contains(f.Send(client, Comm("AddNotification", "notificationtypeid", "9")), r => !r.Ok);
             CharacterNotification note = ServerChar(client).CharacterNotifications.Single();
             Assert.Equal((1L, 1, 2L, 3L, "5"), (note.Id, note.NotificationTypeId, note.ActionId1, note.ActionId2, note.Amount));
         }
@@ -128,6 +128,9 @@ namespace Tests
             f.Send(client, Comm("AddNotification", "notificationtypeid", "1"), Comm("AddNotification", "notificationtypeid", "1"));
             f.Send(client, Comm("RemoveNotification", "note", "1"));
             Assert.Equal(new long[] { 2 }, ServerChar(client).CharacterNotifications.Select(n => n.Id));
+            // a note added after a removal takes a new id
+            f.Send(client, Comm("AddNotification", "notificationtypeid", "1"));
+            Assert.Equal(new long[] { 2, 3 }, ServerChar(client).CharacterNotifications.Select(n => n.Id));
         }
 
         [Fact]

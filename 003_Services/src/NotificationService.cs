@@ -47,10 +47,10 @@ namespace Services
 			long actionid2 = comm.GetLong("actionid2");
 			long userid = comm.GetLong("userid");
 			string amount = comm.GetVar("amount");
-			// The returned flag is ignored and the command always reports success, even when the
-			// notification type is unknown; userid is read but not passed on.
+			// The returned flag is reported back, so an unknown notification type fails the
+			// command; userid is read but not passed on.
 			bool result = this.AddNotification(gs, notificationtypeid, actionid1, actionid2, amount, "test");
-			return new Result{ Ok = true };
+			return new Result{ Ok = result };
 		}
 
 		/// <summary>
@@ -71,9 +71,8 @@ namespace Services
                 gs.ch.CharacterNotifications = new List<CharacterNotification>();
 
 			var cn = new CharacterNotification();
-            // Ids are count plus one, so after a removal a new note can reuse an existing id; with
-            // notes 1, 2, 3 and note 2 removed, the next one gets 3 again.
-            cn.Id = gs.ch.CharacterNotifications.Count + 1;
+            // Ids are the highest existing id plus one, so a removal never causes an id to be reused.
+            cn.Id = (gs.ch.CharacterNotifications.Count > 0 ? gs.ch.CharacterNotifications.Max(x => x.Id) : 0) + 1;
             cn.NotificationTypeId = notificationtypeid;
             cn.ActionId1 = actionid1;
             cn.ActionId2 = actionid2;

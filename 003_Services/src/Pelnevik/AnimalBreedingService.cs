@@ -571,6 +571,9 @@ namespace Services.Pelnevik
                 );
             } else
             {
+                animal = CreateNewAnimal(gs, gs.user.DatabaseId, gs.user.DatabaseId, speciesTypeId, breedTypeId, skinTypeId,
+                WildMotherId, WildFatherId, ""
+                );
                 animal.BreederId = gs.user.DatabaseId;
                 animal.OwnerId = gs.user.DatabaseId;
                 animal.AddFlags(32);
@@ -1578,6 +1581,13 @@ namespace Services.Pelnevik
 
 
 
+            Animal baby = CreateNewAnimal(gs, gs.user.DatabaseId, gs.user.DatabaseId, mother.SpeciesTypeId, newBreedTypeId, 0, motherId, fatherId, "");
+
+            if (baby.Id < 0)
+            {
+                return new Result(baby.Name, true);
+            }
+
             if (father.OwnerId != gs.user.DatabaseId)
             {
                 // Stud so take the fee etc
@@ -1610,13 +1620,6 @@ namespace Services.Pelnevik
                     amount.ToString());
             }
             
-
-            Animal baby = CreateNewAnimal(gs, gs.user.DatabaseId, gs.user.DatabaseId, mother.SpeciesTypeId, newBreedTypeId, 0, motherId, fatherId, "");
-
-            if (baby.Id < 0)
-            {
-                return new Result(baby.Name, true);
-            }
 
             service.Save(gs, baby);
 

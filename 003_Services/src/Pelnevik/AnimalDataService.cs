@@ -194,6 +194,7 @@ namespace Services.Pelnevik
             if (gs == null || gs.repoFact == null) return null;
             List<QueryParams> query = new List<QueryParams>();
             Domain.Pelnevik.Animal animal =  LoadSimple(gs,animalId);
+            if (animal == null) return new List<Domain.Pelnevik.Animal>();
             if(animal.HasFlag(1)){
                 query.Add(new QueryParams("MotherId", animalId,"="));
             }else{

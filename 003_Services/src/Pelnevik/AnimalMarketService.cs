@@ -49,12 +49,15 @@ public class AnimalMarketService : IService {
         if(animal.OwnerId != gs.user.DatabaseId)
             return new Result("Wrong Owner ID", true);
 
-        // The stud flag is only ever added here, never cleared, so relisting a stud animal for
-        // sale with isStud 0 still leaves it listed as stud.
+        // The stud flag follows isStud, so relisting a stud animal for sale with isStud 0 makes it
+        // a plain sale listing.
         if(isSale == 1 && price > 0) {
             animal.Price = price;
             if(isStud == 1) {
                 animal.AddFlags(Animal.FORSTUD);
+            }
+            else {
+                animal.RemoveFlags(Animal.FORSTUD);
             }
         }
         else {

@@ -36,7 +36,7 @@ public class AnimalUpdateService : IAnimalUpdateService {
         }
 
         return new Result() {
-            Ok = true,
+            Ok = success,
             Msg = sb.ToString()
         };
     }

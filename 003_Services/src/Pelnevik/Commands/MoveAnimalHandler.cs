@@ -24,9 +24,8 @@ namespace Services.Pelnevik.Commands
       var ss = gs.fact.GetInstance<IScreenService>();
 
       var af = res.Data as AnimalFull;
-      // This cast is null whenever the data is an AnimalFull, unless AnimalFull derives from
-      // Animal.
-      var an = res.Data as Animal;
+      // The animal is taken from the data of the AnimalFull record.
+      var an = af?.Data;
       if (af == null || af.Data == null)
       {
         if (string.IsNullOrEmpty(res.Msg))

@@ -23,9 +23,6 @@ namespace Services.Pelnevik.Commands
       var ss = gs.fact.GetInstance<IScreenService>();
 
       var af = res.Data as AnimalFull;
-      // This cast is null whenever the data is an AnimalFull, unless AnimalFull derives from
-      // Animal.
-      var an = res.Data as Animal;
       if (af == null || af.Data == null)
       {
         if (string.IsNullOrEmpty(res.Msg))
@@ -40,7 +37,7 @@ namespace Services.Pelnevik.Commands
       var  n = af.Data.Name;
 
       var cs = gs.fact.GetInstance<AnimalNamingService>();
-      cs.NameAnimal(gs, an, n);
+      cs.NameAnimal(gs, af.Data, n);
 
       return res.Ok;
     }

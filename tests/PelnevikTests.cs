@@ -405,6 +405,9 @@ namespace Tests
             Command search = Comm("SearchEvents");
             search.Data = new Event() { Name = "Autumn" };
             Assert.Equal(ev.Id, (Send(rider, search).Data as IList<Event>).Single().Id);
+            // an event with no level limit covers any level searched for
+            search.Data = new Event() { Name = "Autumn", MinLevel = 3 };
+            Assert.Equal(ev.Id, (Send(rider, search).Data as IList<Event>).Single().Id);
             EventFull full = (EventFull)Send(rider, Comm("LoadFullEvent", "eventid", ev.Id.ToString())).Data;
             Assert.Equal((ev.Id, bessie.Id), (full.Data.Id, full.Entries.Single().AnimalId));
             Assert.Equal(ev.Id, (Send(rider, Comm("LoadUserEvents", "userid", host.user.DatabaseId.ToString())).Data as IList<Event>).Single().Id);

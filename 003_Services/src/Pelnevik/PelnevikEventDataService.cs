@@ -236,9 +236,9 @@ namespace Services.Pelnevik
             if (theEvent.MinLevel > 0)
             {
                 paras.Add(new QueryParams(
-                              "MinLevel", theEvent.MinLevel, ">="));
+                              "MinLevel", theEvent.MinLevel, "<="));
                 paras.Add(new QueryParams(
-                              "MaxLevel", theEvent.MinLevel, "<="));
+                              "MaxLevel", theEvent.MinLevel, ">="));
             }
             // Name
             if (!string.IsNullOrEmpty(theEvent.Name))
@@ -253,7 +253,7 @@ namespace Services.Pelnevik
             // EntryFee
             if (theEvent.EntryFee > 0)
             {
-                paras.Add(new QueryParams("Purse", theEvent.Purse, ">="));
+                paras.Add(new QueryParams("EntryFee", theEvent.EntryFee, ">="));
             }
             // Purse
             if (theEvent.Purse > 0)

@@ -45,11 +45,15 @@ namespace Services.Pelnevik {
         fullEvent.Entries = new List<EventEntry>();
       if ( fullEvent.Bets == null )
         fullEvent.Bets = new List<EventBet>();
-      // Bets and prizes are only paid when there are at least five entries. With fewer, the event
-      // is still marked completed and saved, so later scoring runs skip it.
+      // Bets and prizes are only paid when there are at least five entries. With fewer, stakes are
+      // returned and the event is still marked completed and saved, so later scoring runs skip it.
       if ( fullEvent.Entries.Count >= 5 ) {
         PayoutBets( gs, fullEvent );
         PayoutPrizes( gs, fullEvent );
+      }
+      else {
+        foreach ( var bet in fullEvent.Bets )
+          GiveBetPayout( gs, bet, bet.Amount, true );
       }
       // Completed is set even when no payout happened, so the same event is never paid out twice.
       fullEvent.Data.Completed = true;
@@ -413,6 +417,8 @@ namespace Services.Pelnevik {
         currSvc.AddCurrency( gs, 2, -oev.EntryFee, 0, 17, 0, animal.Id, "Entry", false, false, false, "" );
         var edService = gs.fact.GetInstance<IPelnevikEventDataService>();
 
+        if ( ev.Entries == null )
+          ev.Entries = new List<EventEntry>();
         ev.Entries.Add( ee );
         // The entry count on the event is kept equal to the list size and saved alongside the new
         // entry.

@@ -43,7 +43,7 @@ public class PlayAnimationHandler : IResultHandler
             {
                 // Text that does not parse sets speed to 0 and skipAtEnd to false, not to the
                 // defaults.
-                float.TryParse(parts[2], out speed);
+                float.TryParse(parts[2], System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out speed);
             }
             if (parts.Length > 3)
             {

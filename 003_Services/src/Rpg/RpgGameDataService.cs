@@ -451,7 +451,7 @@ namespace Services.Rpg
             foreach(ItemCategory i in data.ItemCategories) {
                 // Underscores are stripped before prefix matching, so names with and without them
                 // compare equal.
-                i.Name = i.Name.Replace("_", "");
+                if(i.Name != null) i.Name = i.Name.Replace("_", "");
             }
             foreach(ItemCategory item in data.ItemCategories) {
                 int lastMatch = 0;
@@ -471,14 +471,15 @@ namespace Services.Rpg
                         item.ParentItemCategoryId = possParent.Id;
                     }
 
-                    // base item categories (101-199) always hang under 101, gross ones under nothing
-                    if (item.Id >= 101 && item.Id < 200) {
-                        item.ParentItemCategoryId = 101;
+                }
 
-                        if(!string.IsNullOrEmpty(item.GeneratePrefixListName)
-                            && item.GeneratePrefixListName.IndexOf("Gross") >= 0) {
-                            item.ParentItemCategoryId = 0;
-                        }
+                // base item categories (102-199) always hang under 101, gross ones under nothing
+                if (item.Id > 101 && item.Id < 200) {
+                    item.ParentItemCategoryId = 101;
+
+                    if(!string.IsNullOrEmpty(item.GeneratePrefixListName)
+                        && item.GeneratePrefixListName.IndexOf("Gross") >= 0) {
+                        item.ParentItemCategoryId = 0;
                     }
                 }
             }

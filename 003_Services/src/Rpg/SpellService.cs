@@ -129,6 +129,7 @@ namespace Services.Rpg
             // be defensive: check the monster spells for this spell
             // type and what not
             MonsterSpell ms = null;
+            if (monster.Spells != null)
             foreach (MonsterSpell ms1 in monster.Spells)
             {
                 if (ms1.SpellTypeId == spellTypeId)
@@ -160,7 +161,7 @@ namespace Services.Rpg
             // see if the monster has a spell with this spell type as
             // one of its spells
             SpellType st = null;
-            if (bm != null)
+            if (bm != null && bm.SpellTypes != null)
             {
                 foreach (SpellType st1 in bm.SpellTypes)
                 {

@@ -68,7 +68,7 @@ namespace Services
             // The level gate applies only when both a level and a table bound are set. A table
             // with only MaxLevel set rejects every positive level, because MinLevel stays 0 only
             // when... MaxLevel set alone still passes levels up to MaxLevel.
-            if (level > 0 && (st.MinLevel > 0 || st.MaxLevel > 0) && (level < st.MinLevel || level > st.MaxLevel))
+            if (level > 0 && (st.MinLevel > 0 || st.MaxLevel > 0) && (level < st.MinLevel || (st.MaxLevel > 0 && level > st.MaxLevel)))
             {
                 return results;
             }
@@ -83,7 +83,7 @@ namespace Services
                 {
                     continue;
                 }
-                if (level > 0 && (si.MinLevel > 0 || si.MaxLevel > 0) && (level < si.MinLevel || level > si.MaxLevel))
+                if (level > 0 && (si.MinLevel > 0 || si.MaxLevel > 0) && (level < si.MinLevel || (si.MaxLevel > 0 && level > si.MaxLevel)))
                 {
                     continue;
                 }
@@ -152,7 +152,7 @@ namespace Services
             if (gs == null || si == null) return results;
             // Depth grows by one at each table-to-item step, which bounds nested table chains.
             if (depth > 10) return results; //prevent recursion from killing app
-            if (level > 0 && (si.MinLevel > 0 || si.MaxLevel > 0) && (level < si.MinLevel || level > si.MaxLevel))
+            if (level > 0 && (si.MinLevel > 0 || si.MaxLevel > 0) && (level < si.MinLevel || (si.MaxLevel > 0 && level > si.MaxLevel)))
             {
                 return results;
             }

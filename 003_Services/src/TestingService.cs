@@ -54,8 +54,8 @@ namespace Services
             if (string.IsNullOrEmpty(commparts[0])) return false;
 
             // If args is exactly "ONSTS" with no further word, commparts[1] does not exist and
-            // reading it throws.
-            if (commparts[0] == "ONSTS" && !string.IsNullOrEmpty(commparts[1]))
+            // it is handled as a Result below.
+            if (commparts[0] == "ONSTS" && commparts.Length > 1 && !string.IsNullOrEmpty(commparts[1]))
             {
                 var comsv = gs.fact.GetInstance<ClientCommandService>();
                 var commout = new Command();

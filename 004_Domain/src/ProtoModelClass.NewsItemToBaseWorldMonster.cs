@@ -6,8 +6,9 @@ using ProtoBuf.Meta;
 /// <summary>
 /// Writers and readers for the types that the switches, the type table and the container pieces
 /// call but no other piece holds: NewsItem, TreeType, BaseWorldItem, BaseWorldMonster, and the
-/// reader of WorldSimActionType (its writer is in ProtoModelClass.40.cs). The field numbers are
-/// the ProtoMember numbers of these types' contracts.
+/// reader of WorldSimActionType (its writer is in
+/// ProtoModelClass.StubWorldObjectToWorldSimActionType.cs). The field numbers are the
+/// ProtoMember numbers of these types' contracts.
 /// </summary>
 public sealed partial class ProtoModelClass : ProtoBuf.Meta.TypeModel {
     /// <summary>
@@ -205,7 +206,7 @@ public sealed partial class ProtoModelClass : ProtoBuf.Meta.TypeModel {
     }
 
     /// <summary>
-    /// The inverse of Write(WorldSimActionType) in ProtoModelClass.40.cs: fields 1 to 7.
+    /// The inverse of Write(WorldSimActionType) in ProtoModelClass.StubWorldObjectToWorldSimActionType.cs: fields 1 to 7.
     /// </summary>
     private static Domain.Rpg.WorldSimActionType Read(Domain.Rpg.WorldSimActionType obj, ProtoBuf.ProtoReader reader) {
         int field;

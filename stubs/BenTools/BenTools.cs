@@ -1,5 +1,5 @@
 // Small replacement for the missing pieces of the third-party BenTools Voronoi library whose other
-// files stand in 003_Services/src/BenTools. Only what those files name; nothing calls members of
+// files stand in Services/src/BenTools. Only what those files name; nothing calls members of
 // these types. Compiled into the Services library beside them.
 namespace BenTools.Data
 {

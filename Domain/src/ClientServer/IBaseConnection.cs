@@ -14,7 +14,7 @@ namespace Domain.ClientServer
 		None,
 		Direct,
 		Passthrough,
-		// Names the protobuf model (004_Domain) uses for these values.
+		// Names the protobuf model (ProtoModel) uses for these values.
 		Server = None,
 		Client = Direct,
 	}

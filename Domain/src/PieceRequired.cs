@@ -9,7 +9,7 @@ namespace Domain
 		NoPiece,
 		MyPiece,
 		EnemyPiece,
-		// Names the protobuf model (004_Domain) uses for these values.
+		// Names the protobuf model (ProtoModel) uses for these values.
 		None = NoRequirement,
 		Triangle = NoPiece,
 		Square = MyPiece,

@@ -10,7 +10,7 @@ namespace Domain
 		Armor,
 		Weapons,
 		Potions,
-		// Names the protobuf model (004_Domain) uses for these values.
+		// Names the protobuf model (ProtoModel) uses for these values.
 		IAP = None,
 		A = Armor,
 		B = Weapons,

@@ -9,7 +9,7 @@ namespace Domain.Patcher
 		Win32 = 1,
 		OSX = 2,
 		Linux = 3,
-		// Names the protobuf model (004_Domain) uses for these values.
+		// Names the protobuf model (ProtoModel) uses for these values.
 		pbPlatformWord_unity = Win64,
 		pbIOSx86 = Win32,
 		pbIOSArm = OSX,

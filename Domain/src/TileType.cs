@@ -49,7 +49,7 @@ namespace Domain
             Objects = 6, // Trees Stones
 
             Max = 7,
-            // Names the protobuf model (004_Domain) uses for these values.
+            // Names the protobuf model (ProtoModel) uses for these values.
             gNoSo = None,
             gBacg = Ground,
             gObj = Objects,

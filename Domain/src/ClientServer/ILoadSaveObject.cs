@@ -10,7 +10,7 @@ namespace Domain.ClientServer
 		Load,
 		Save,
 		Delete,
-		// Names the protobuf model (004_Domain) uses for these values.
+		// Names the protobuf model (ProtoModel) uses for these values.
 		load = Load,
 		save = Save,
 		field = Delete,

@@ -19,7 +19,7 @@ namespace Domain
 		Map,
 		Data,
 		World,
-		// Names the protobuf model (004_Domain) uses for these values.
+		// Names the protobuf model (ProtoModel) uses for these values.
 		Undefined = None,
 		Captain = File,
 		Contact = Sql,

@@ -10,7 +10,7 @@ namespace Domain
 		Query,
 		Realtime,
 		Website,
-		// Names the protobuf model (004_Domain) uses for these values.
+		// Names the protobuf model (ProtoModel) uses for these values.
 		ModERate = None,
 		React = Query,
 		Alert = Realtime,

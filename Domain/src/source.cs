@@ -12,7 +12,7 @@ namespace Domain
     User,
     Account,
     Score,
-    // Names the protobuf model (004_Domain) uses for these values.
+    // Names the protobuf model (ProtoModel) uses for these values.
     CollectibleItem = None,
     Currency = Character,
     Accomplishment = User,
@@ -30,7 +30,7 @@ namespace Domain
     Linux,
     IOS,
     Android,
-    // Names the protobuf model (004_Domain) uses for these values.
+    // Names the protobuf model (ProtoModel) uses for these values.
     Browser = Win,
     iOS = OSX,
     WindowsPhone = Linux,
@@ -43,13 +43,13 @@ namespace Domain
     FourConnected,//ie checkers
     Hexagonal,
     EightConnected,//ie chess
-    // Names the protobuf model (004_Domain) uses for these values.
+    // Names the protobuf model (ProtoModel) uses for these values.
     Sharp = None,
     Curved = Special,
     Stairstep = FourConnected,
     Offset = Hexagonal,
     OneWayCorridor = EightConnected,
-    // Names 003_Services uses: four orthogonal neighbours, and all eight.
+    // Names the services use: four orthogonal neighbours, and all eight.
     Rectangle = FourConnected,
     RectangleSpecial = EightConnected,
   }
@@ -62,7 +62,7 @@ namespace Domain
     Dev,
     Test,
     Live,
-    // Names the protobuf model (004_Domain) uses for these values.
+    // Names the protobuf model (ProtoModel) uses for these values.
     Default = Dev,
   }
 
@@ -74,7 +74,7 @@ namespace Domain
     TableData=1,
     Scalar,
     NonQuery,
-    // Names the protobuf model (004_Domain) uses for these values.
+    // Names the protobuf model (ProtoModel) uses for these values.
     LogExecute = TableData,
     ExecuteDo = Scalar,
     ExecuteNoDo = NonQuery,
@@ -89,7 +89,7 @@ namespace Domain
     Combinat,
     Genrpg,
     Pelnevik,
-    // Names the protobuf model (004_Domain) uses for these values.
+    // Names the protobuf model (ProtoModel) uses for these values.
     Undefined = Combinat,
     Owner = Genrpg,
     Guest = Pelnevik,
@@ -103,15 +103,15 @@ namespace Domain
     Moved,
     Attacked,
     Killed,
-    // Names the protobuf model (004_Domain) uses for these values.
+    // Names the protobuf model (ProtoModel) uses for these values.
     Explore = Failed,
     Collided = Moved,
     Battle = Attacked,
     Skip = Killed,
-    // Names 003_Services uses for a move that was not made.
+    // Names the services use for a move that was not made.
     Nothing = Failed,
     ERROR = Failed,
-    // Names the Combinat game (003_Services/src/Combinat) uses: a refused move, a plain move, an
+    // Names the Combinat game (Services/src/Combinat) uses: a refused move, a plain move, an
     // attack the target survived, and an attack that removed the target.
     Invalid = Failed,
     Success = Moved,
@@ -126,7 +126,7 @@ namespace Domain
     None,
     Ground,
     Flying,
-    // Names the protobuf model (004_Domain) uses for these values.
+    // Names the protobuf model (ProtoModel) uses for these values.
     Explore = None,
     Battle = Ground,
     Skip = Flying,
@@ -155,14 +155,14 @@ namespace Domain
     Received,
     Declined,
     Accepted,
-    // Names the protobuf model (004_Domain) uses for these values.
+    // Names the protobuf model (ProtoModel) uses for these values.
     Joined = Sent,
     AutoRefused = Received,
     Pending = None,
     Redused = Sent,
     All = Received,
     Deleted = Declined,
-    // Name 003_Services uses for the sender's own copy of a request.
+    // Name the services use for the sender's own copy of a request.
     Open = Sent,
   }
 
@@ -179,7 +179,7 @@ namespace Domain
     /// 5, and one added after Tutorial gets 101.
     /// </summary>
     Tutorial=100,
-    // Names the protobuf model (004_Domain) uses for these values.
+    // Names the protobuf model (ProtoModel) uses for these values.
     Invite = None,
     Pending = AI,
     Declined = LocalPvp,
@@ -192,7 +192,7 @@ namespace Domain
     AcceptLoan = Async,
     AcceptInGame = Realtime,
     ReconnectConnecting = Tutorial,
-    // Names 003_Services uses: other spellings, the local two-player game, the computer
+    // Names the services use: other spellings, the local two-player game, the computer
     // opponent, and challenges between players (played like Async games).
     RealTime = Realtime,
     HotSeat = LocalPvp,
@@ -224,7 +224,7 @@ namespace Domain
     /// </summary>
     Combinat,
     Antinova,
-    // Names the protobuf model (004_Domain) uses for these values.
+    // Names the protobuf model (ProtoModel) uses for these values.
     Undefined = None,
     Horse = Chess,
     Car = Combinat,

@@ -100,7 +100,7 @@ namespace Domain
         AllowCombine, // Allow  pieces of this type to combine to max size
         AllowAttack,
         AddHealth, // Item has x percent extra health
-        // Names the protobuf model (004_Domain) uses for these values.
+        // Names the protobuf model (ProtoModel) uses for these values.
         actAddUI = SetData,
         actRemoveUI = SetPlayer,
         actObject = PlaceTile,
@@ -113,7 +113,7 @@ namespace Domain
         actChat = AllowCombine,
         actTut = AllowAttack,
         actFade = AddHealth,
-        // Names 003_Services uses. none matches every action when looking actions up.
+        // Names the services use. none matches every action when looking actions up.
         Command = 12,
         Button = 13,
         BlockMove = 14,

@@ -195,7 +195,7 @@ namespace Services.Pelnevik
             List<QueryParams> query = new List<QueryParams>();
             Domain.Pelnevik.Animal animal =  LoadSimple(gs,animalId);
             if (animal == null) return new List<Domain.Pelnevik.Animal>();
-            if(animal.HasFlag(1)){
+            if(animal.HasFlag(Domain.Pelnevik.AnimalFlags.IsFemale)){
                 query.Add(new QueryParams("MotherId", animalId,"="));
             }else{
                 query.Add(new QueryParams("FatherId", animalId, "="));

@@ -39,7 +39,7 @@ public class AnimalMarketService : IService {
 
         if(animal == null) return new Result("Missing Data",true);
         // Flag 1 marks animals that may not be offered for stud.
-        if(animal.HasFlag(1) && isStud == 1)
+        if(animal.HasFlag(AnimalFlags.IsFemale) && isStud == 1)
             return new Result("Can not stud mares",true);
         // Flag 32 animals can be sold only by subscribers, but free accounts may still offer them
         // for stud or delist them.

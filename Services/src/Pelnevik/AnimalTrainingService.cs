@@ -41,7 +41,7 @@ namespace Services.Pelnevik
             if (gs == null ||gs.user==null || animal==null || gs.user.DatabaseId!=animal.OwnerId) {
                 return 1;
             }
-            if(animal.HasFlag(8)){
+            if(animal.HasFlag(AnimalFlags.CompletedAction)){
                 return 2;
             }
             PelnevikGameData gameData = gs.data as PelnevikGameData;
@@ -118,7 +118,7 @@ namespace Services.Pelnevik
 
                 animalStat.Bonus += finalEnergy;
             }
-            animal.AddFlags(8);
+            animal.AddFlags(AnimalFlags.CompletedAction);
             RemoveTrainingEnergy(gs,animal,trainingTypeId);
             return 0;
         }

@@ -63,7 +63,7 @@ namespace Services.Pelnevik
                     foreach (var animal in animals)
                     {
                         // Horses carrying flag 2 are left out of the visitor's view.
-                        if (!animal.HasFlag(2))
+                        if (!animal.HasFlag(AnimalFlags.InPasture))
                         {
                             data.VisitingAnimals.Add(animal);
                         }

@@ -596,7 +596,7 @@ namespace Services.Guilds
                 {
                     return new Result("Tier was not found.", false);
                 }
-                if (ctier != null && ctier.Id != tier.Id)
+                if (ctier.Id != tier.Id)
                 {
                     tier.Id = ctier.Id;
                 }

@@ -303,6 +303,9 @@ namespace Tests
             Assert.Equal(2, ch.Tiles.Single(es => es.Id == 1).Quantity);
             Assert.Equal(2, ch.ShopItemsBought.Single().Quantity);
             Assert.Equal(2, ann.ch.Tiles.Single(es => es.Id == 1).Quantity);
+            // the update carries the new total
+            f.Send(ann, Comm("BuyShopItem", "shopitemid", "1", "quantity", "1"));
+            Assert.Equal(3, ann.ch.Tiles.Single(es => es.Id == 1).Quantity);
         }
 
         [Fact]

@@ -54,6 +54,17 @@ namespace Tests
         }
 
         [Fact]
+        public void MakeCopyKeepsEmptyStringsAndEnumValuesInListsAndArrays()
+        {
+            Assert.Equal(new List<string>() { "a", "", "", "b" }, DomainSerializer.MakeCopy(new List<string>() { "a", null, "", "b" }));
+            Assert.Equal(new[] { "a", "", "b" }, DomainSerializer.MakeCopy(new[] { "a", "", "b" }));
+            Assert.Equal("", DomainSerializer.MakeCopy(""));
+            Assert.Equal(new List<Domain.Rpg.CurrReasonIdEnum>() { Domain.Rpg.CurrReasonIdEnum.ItemSold, Domain.Rpg.CurrReasonIdEnum.Item },
+                DomainSerializer.MakeCopy(new List<Domain.Rpg.CurrReasonIdEnum>() { Domain.Rpg.CurrReasonIdEnum.ItemSold, Domain.Rpg.CurrReasonIdEnum.Item }));
+            Assert.Equal(new[] { Domain.Rpg.CurrReasonIdEnum.ItemSold }, DomainSerializer.MakeCopy(new[] { Domain.Rpg.CurrReasonIdEnum.ItemSold }));
+        }
+
+        [Fact]
         public void LocalRepositorySavesLoadsAndDeletesThroughAFolder()
         {
             string folder = Path.Combine(Path.GetTempPath(), "repo" + Guid.NewGuid().ToString("N"));

@@ -173,6 +173,19 @@ namespace Tests
         }
 
         [Fact]
+        public void AnOldAccountKeepsItsTutorialInProgress()
+        {
+            GameState client = WithCharacter("oldtimer");
+            f.Send(client, Comm("StartTutorial", "tutorialname", "Intro"));
+            User user = f.ServerUser(client);
+            user.CreatedOn = DateTime.UtcNow.AddHours(-1);
+            f.Server.fact.GetInstance<IUserService>().Save(user, f.Server.repoFact);
+            f.Send(client, Comm("Ping"));
+            Assert.False(ServerChar(client).Tutorials.Single().Completed);
+            Assert.Contains(f.Send(client, Comm("FinishTutorial", "tutorialid", "1")), r => r.Name == "FinishTutorial" && r.Ok);
+        }
+
+        [Fact]
         public void ProcessAppRequestKeepsEachRequestOnceAndLoadCompletedAppRequestsReturnsThem()
         {
             GameState client = f.SignedUp("requester");

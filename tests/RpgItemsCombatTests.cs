@@ -491,6 +491,19 @@ namespace Tests
         }
 
         [Fact]
+        public void KillExperienceGoesToTheAttackerAndNotToTheStatesCharacter()
+        {
+            GameState gs = BareZone();
+            RpgCharacter hero = new RpgCharacter() { Id = "hero", Level = 1 }, bystander = new RpgCharacter() { Id = "bystander", Level = 1 };
+            gs.user = new RpgUser() { Id = "u" };
+            gs.ch = bystander;
+            gs.fact.GetInstance<MonsterService>().GiveKillExp(gs, hero, Monster(gs, "wolf", 1).DataObject);
+            Assert.Equal(10, hero.Currencies.Single(c => c.CurrencyTypeId == (int)CurrencyEnum.Exp).Quantity);
+            Assert.Empty(bystander.Currencies);
+            Assert.Same(bystander, gs.ch);
+        }
+
+        [Fact]
         public void RegenerationIsFastOutOfCombatSlowInCombatNeverAboveMaxAndNoneWhenDead()
         {
             GameState gs = BareZone();

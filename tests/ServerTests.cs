@@ -46,6 +46,8 @@ namespace Tests
             GameState old = f.SignedUp("ben");
             GameState client = f.NewClient();
             Assert.Equal("Incorrect password", f.Send(client, Comm("Login", "networkid", "ben", "password", "wrong123")).Single().Msg);
+            // the stored hash is no password
+            Assert.Equal("Incorrect password", f.Send(client, Comm("Login", "networkid", "ben", "password", f.ServerUser(old).Password)).Single().Msg);
             Assert.Null(client.user);
 
             f.Send(client, Comm("Login", "networkid", "ben", "password", "secret123"));
@@ -118,6 +120,11 @@ namespace Tests
             again.user = client.user;
             Assert.True(f.Send(again, Comm("LoadCharData")).Single().Ok);
             Assert.Equal((client.ch.Id, "Hero"), (again.ch.Id, again.ch.Name));
+
+            // another user's character is not loaded
+            GameState other = f.SignedUp("gil");
+            f.Send(other, Comm("CreateChar", "name", "Rogue"));
+            Assert.Equal("Hero", ((Character)f.Send(again, Comm("LoadCharData", "charid", other.ch.Id)).Single().Data).Name);
         }
 
         [Fact]

@@ -259,9 +259,9 @@ namespace Domain
 				InnerSerializeObject (s, depth+1, sb);
 			} else if (t.Name == "String") {
 				// Each line gets a '&' prefix and the block ends with "@S", e.g. "a\nb" becomes
-				// "&a\n&b\n@S\n". Empty strings write nothing at all.
+				// "&a\n&b\n@S\n", and an empty string "&\n@S\n".
 				string str = obj.ToString();
-				if(!string.IsNullOrEmpty(str)) {
+				if(str != null) {
 					sb.Append (DelimiterPrefixFixChar);
 
 					for (int i = 0; i < str.Length; i++) {
@@ -606,9 +606,9 @@ namespace Domain
 				}
 			}
 
-			// Only type names starting with 'S' (System types) take the value path. Domain types
-			// start with "Domain" and are built as objects.
-			if (t.FullName.IndexOf ("S") == 0) {
+			// Only type names starting with 'S' (System types) and enums take the value path.
+			// Other domain types start with "Domain" and are built as objects.
+			if (t.FullName.IndexOf ("S") == 0 || t.IsEnum) {
 				if (currPos >= txt.Length)
 					return null;
 				if (t.FullName == "System.String") {

@@ -146,7 +146,7 @@ namespace Services {
             }
             string checkHash = pwdService.GetPasswordHash(gs, account.PasswordSalt, pass);
 
-            if (pass != account.Password && checkHash != account.Password && NetworkName == DefaultNetworkName) {
+            if (checkHash != account.Password && NetworkName == DefaultNetworkName) {
                 AddLoginFailure(gs, "Incorrect password");
                 return null;
             }

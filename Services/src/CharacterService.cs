@@ -108,8 +108,8 @@ namespace Services
                 }
             }
 
-            // Load from db
-            Character ch = Load(charId, gs.repoFact);
+            // Load from db; an id that is not one of the user's characters loads nothing
+            Character ch = stub != null ? Load(charId, gs.repoFact) : null;
             if (ch == null)
             {
                 // Load second char if available, in case current one is busted
@@ -169,7 +169,6 @@ namespace Services
                 bool exists = false;
                 foreach (var t1 in gs.ch.Tutorials)
                 {
-                    t1.Completed = true;
                     if (t1.TutorialId == 1)
                     {
                         exists = true;

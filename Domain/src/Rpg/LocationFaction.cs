@@ -1,7 +1,9 @@
+using System;
 using System.Collections.Generic;
 
 namespace Domain.Rpg
 {
+	[Serializable]
 	public class LocationFaction : IQuestList, INewsContainer, IFactionInventory
 	{
 		public int FactionId { get; set; }

@@ -22,8 +22,8 @@ namespace Services.Commands
 				}
 
 				StorageService ss = gs.fact.GetInstance <StorageService>();
-				// Needs gs.fact. The update's Quantity is passed to IncrementItemQuantity.
-				ss.IncrementItemQuantity(gs.ch, update.Id, update.Quantity);
+				// Needs gs.fact. The update's Quantity is the new total, so the difference is added.
+				ss.IncrementItemQuantity(gs.ch, update.Id, update.Quantity - ss.GetItemQuantity(gs.ch, update.Id));
 				return true;
 			}
 			return false;

@@ -122,7 +122,10 @@ namespace Services.Rpg
             }
 
             CurrencyService cs = gs.fact.GetInstance<CurrencyService>();
+            Character oldCh = gs.ch;
+            gs.ch = ch;
             cs.AddCurrency(gs, (int)CurrencyEnum.Exp, exp, 0, 0, 0, 0, "", false, true, true);
+            gs.ch = oldCh;
         }
 
         public void StopAttacking(GameState gs, string monsterId)
